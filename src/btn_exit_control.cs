@@ -1,0 +1,114 @@
+using UnityEngine;
+using System.Collections;
+using System.Collections.Generic;
+
+/// <summary>
+/// Quit button; it ends the disappear chain started by the less click.
+/// </summary>
+public class btn_exit_control : MonoBehaviour
+{
+	public  Sprite SpriteNorm;
+	public  Sprite SpriteHover;
+	public  Sprite SpritePressed;
+	public  Sprite SpriteInActive;
+
+    private ManagerGlobaLFunc       PMClobalFunc;
+
+    private Animator animator_text;
+    private GameObject           TextObj;
+
+    //! При копке Play
+    void Start ()
+    {
+        StructDefineGuiBtnWithFont Pstr_temp;
+        buttonfont_chang_img_behav PButtonFontChangImgBehav = gameObject.GetComponent<buttonfont_chang_img_behav>();// это объект который с кнопкой, конопка это его обложка
+        Pstr_temp.SpriteNorm     = SpriteNorm;
+        Pstr_temp.SpriteHover    = SpriteHover;
+        Pstr_temp.SpritePressed  = SpritePressed;
+        Pstr_temp.SpriteInActive = SpriteInActive;
+        Pstr_temp.numAtlas       = (int)( En_packAtlases.menu_atlas );
+        Pstr_temp.nameNorm       = "mm_empty_btn";
+        Pstr_temp.nameHover      = "mm_empty_btn_h";
+        Pstr_temp.namePressed    = "mm_empty_btn_d";
+        Pstr_temp.nameInActive   = "mm_empty_btn_i";
+        Pstr_temp.characterSize  = 0.12f;
+        Pstr_temp.ColorHover     = Color.white;
+        Pstr_temp.ColorInActive  = Color.white;
+        Pstr_temp.ColorNormal    = Color.white;
+        Pstr_temp.ColorPressed   = Color.white;
+        Pstr_temp.fontSize       = 26;
+        Pstr_temp.fontStyle      = FontStyle.BoldAndItalic;
+        Pstr_temp.bCopyTag       = false;
+        Pstr_temp.bMakeAsChild   = true;
+        Pstr_temp.fontTemplateType = En_typeFontTemplate.arial_font;
+        Pstr_temp.textRotation = Quaternion.identity;
+        Pstr_temp.posOffset    = new Vector3(0.0f, 0.0f, 0.0f);
+
+        // Cached here because the click handler uses it and would fail if it were never set.
+        PMClobalFunc = ManagerGlobaLFunc.Instance;
+
+        xml_processing.ReadTagFromXmlFile(En_typeXml.interfaces, "btn_exit_mscr_mm");
+        if (xml_processing.GetLastXmlOperState())
+            Pstr_temp.Text = xml_processing.GetXmlAttrValue("name");
+        else
+            Pstr_temp.Text = string.Empty;
+
+
+        PButtonFontChangImgBehav.InitMyButton(Pstr_temp);
+        button_scale_behav Pbutton_scale_behav_here = gameObject.GetComponent<button_scale_behav>();
+        Pbutton_scale_behav_here.InitMyButton(0.1f, 1.04f);
+    }
+	
+    //! Курсор вошел в область кнопки
+    private void mOnMouseEnter()
+    {
+        Debug.Log("in mOnMouseEnter " + gameObject.name);
+    }
+
+    //! Курсор ушел с области кнопки
+    private void mOnMouseExit()
+    {
+        Debug.Log("in mOnMouseExit " + gameObject.name);
+    }
+
+    //! При нажатии кнопкой мыши на кнопку
+    private void mOnMouseDown()
+    {
+        Debug.Log("in mOnMouseDown " + gameObject.name);
+        ManagerSound.PlaySound(("click_button"), 2);// 2 - тип звука интерфейса
+
+        // The cast throws if the stored main menu struct is of another type.
+        StructSave_main_menu PStr_save_main_menu = (StructSave_main_menu) PMClobalFunc.GetSaveSceneStruct("main_menu");
+        Debug.Log(PStr_save_main_menu.structName);
+
+        // Application.Quit has no effect in the editor.
+        Application.Quit();
+    }
+
+    private void OnHalfEndAppear()
+    {
+    }
+    private void OnEndAppear()
+    {
+        StartCoroutine(DelayedEndAppear());
+    }
+    IEnumerator DelayedEndAppear()
+    {
+        yield return null;
+        yield return null;
+    }
+
+    /// <summary>
+    /// Animation event at the middle of the disappear clip: starts the arcade button disappearing,
+    /// continuing the chain toward profile.
+    /// </summary>
+    private void OnHalfEndDisappear()
+    {
+        MainMenuGlobClass.PAnimatorBtnDifficultObj.enabled = true;
+        MainMenuGlobClass.PAnimatorBtnDifficultObj.SetTrigger("F_start_disappear");
+    }
+    private void OnEndDisappear()
+    {
+        gameObject.SetActive(false);
+    }
+}

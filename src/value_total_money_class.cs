@@ -1,0 +1,14 @@
+using UnityEngine;
+using ULibFunctions;
+
+public class value_total_money_class : MonoBehaviour
+{
+	// Use this for initialization
+	void Start ()
+	{
+		// Kept across scenes; registering also loads the card and animation resources.
+		DontDestroyOnLoad(gameObject);
+		
+		ManagerMoneyControl.SetReferenceMoneyFieldTotalObj(gameObject);
+	}
+}
