@@ -179,7 +179,7 @@ public static class ControlMouseEvents
 	
 	
 	// запрет обработки события нажатия клавиши мыши
-	public static int LockMouseEvent(En_typeLockMouse typeLock, GameObject gObj)
+	public static int LockMouseEvent(En_typeLockMouse typeLock, GameObject gObj = null)
 	{
 		int result = 1;// можно блокировать бесконечно раз
 		
@@ -355,7 +355,7 @@ public static class ControlMouseEvents
 	/// Each counted case decrements without going below zero, so extra unlocks are harmless. It
 	/// returns the remaining count, except map_scene returns 0.
 	/// </summary>
-	public static int UnLockMouseEvent(En_typeLockMouse typeLock, GameObject gObj)
+	public static int UnLockMouseEvent(En_typeLockMouse typeLock, GameObject gObj = null)
 	{
 		int result = 1;//можно разблокировать бесконечно раз
 		

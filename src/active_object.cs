@@ -1,18 +1,5 @@
 using UnityEngine;
 
-/// <summary>
-/// Contract for objects that can be dragged with the cursor; ManagerCursor holds at most one of
-/// them at a time.
-/// </summary>
-public interface IMouseAttaching 	// интерфейс управления курсором для объекта
-{
-	void AttachToCursor(UnityEngine.Vector2 v2_offset);		// прикрепить к курсору со смещением
-	void AttachToCursor();				// прикрепить к курсору
-	void DetachFromCursor(bool b_full_detach);			// отцепить от курсора
-	bool IsAttachedToCursor();			// возвращает состояние прикрепленности объекта к курсору
-	void ComeBackToInitPosition();		// возвращение на исходное положение
-}
-
 public class active_object : MonoBehaviour, IMouseAttaching  {	// *** 180214 доработано ChangeLayerBeforeAttaching - по умолчанию на 24-м слое лежат инвент объекты
 
 	/// <summary>

@@ -1,5 +1,4 @@
 using UnityEngine;
-using ULibFunctions;
 
 public class bg_total_money_class : MonoBehaviour
 {

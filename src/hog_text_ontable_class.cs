@@ -82,7 +82,7 @@ public class hog_text_ontable_class: MonoBehaviour {
 			
 			
 			switch (typeModify){
-				case EnHogTypeModify.classic:
+				case EnHogTypeModify.normal:
 					startColor=new Color(0.35f,1f,0f,1f);
 				break;
 				case EnHogTypeModify.complex:

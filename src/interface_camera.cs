@@ -66,7 +66,7 @@ public class interface_camera : MonoBehaviour {
 		// A right click returns whatever is attached to the cursor to its slot, unless right
 		// clicks are globally turned off.
 		if (!ManagerGlobaLFunc.F_deactivate_right_mouse_click &&
-		    ControlMouseEvents.GetMouseButtonState(ControlMouseEvents.En_typeStateMouseButton.down, ControlMouseEvents.En_typeMouseButton.right))
+		    ControlMouseEvents.GetMouseButtonState(ControlMouseEvents.En_typeStateMouseButton.down, 1))
 		{
 			IMouseAttaching selectedObj = ManagerGlobaLFunc.GetScriptAttachedInterface();
 			
@@ -76,7 +76,7 @@ public class interface_camera : MonoBehaviour {
 			}			
 		}
 
-		if (ControlMouseEvents.GetMouseButtonState(ControlMouseEvents.En_typeStateMouseButton.down, ControlMouseEvents.En_typeMouseButton.left))
+		if (ControlMouseEvents.GetMouseButtonState(ControlMouseEvents.En_typeStateMouseButton.down, 0))
 		{
 			// Only one panel is handled per click, in this order: submenu, dialog, item plan,
 			// minigame help, diary, mini-plan.

@@ -1,5 +1,4 @@
 using UnityEngine;
-using ULibFunctions;
 
 public class rotate_mg_skip_class : MonoBehaviour
 {

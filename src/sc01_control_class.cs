@@ -1,7 +1,5 @@
 using UnityEngine;
 using System;
-using lanvedex_engine;
-using TexturePacker_Loader;
 
 public class sc01_control_class : MonoBehaviour {
 	public int DEF_plus_figura = 10;

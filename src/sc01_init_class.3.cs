@@ -4,7 +4,7 @@ using UnityEngine;
 /// <summary>
 /// Holds no state and has an empty Update, so it does nothing per frame.
 /// </summary>
-public class sc01_init_class : MonoBehaviour {
+public partial class sc01_init_class : MonoBehaviour {
 
 
 

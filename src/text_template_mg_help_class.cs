@@ -1,5 +1,4 @@
 using UnityEngine;
-using ULibFunctions;
 
 public class text_template_mg_help_class : MonoBehaviour
 {
