@@ -1,0 +1,46 @@
+// Stand-in for the 2D engine's API (not the engine): Random, a seedable xorshift128 generator.
+// Seeded from the clock at start, as the engine is; InitState(seed) (or setting seed) makes a run repeat exactly.
+using System;
+
+namespace UnityEngine
+{
+    public static class Random
+    {
+        static uint s0, s1, s2, s3;
+        static int m_Seed;
+
+        static Random() { InitState(Environment.TickCount); }
+
+        public static void InitState(int seed)
+        {
+            m_Seed = seed;
+            s0 = (uint)seed;
+            s1 = s0 * 1812433253u + 1u;
+            s2 = s1 * 1812433253u + 1u;
+            s3 = s2 * 1812433253u + 1u;
+        }
+
+        public static int seed { get { return m_Seed; } set { InitState(value); } }
+
+        static uint Next()
+        {
+            uint t = s0 ^ (s0 << 11);
+            s0 = s1; s1 = s2; s2 = s3;
+            s3 = s3 ^ (s3 >> 19) ^ t ^ (t >> 8);
+            return s3;
+        }
+
+        // 0..1, both ends included.
+        public static float value { get { return (Next() & 0x7FFFFFu) / 8388607f; } }
+
+        public static float Range(float min, float max) { return min + (max - min) * value; }
+
+        // min <= result < max; min when they are equal.
+        public static int Range(int min, int max)
+        {
+            if (min == max) return min;
+            if (max > min) return (int)(min + Next() % (uint)((long)max - min));
+            return (int)(min - Next() % (uint)((long)min - max));
+        }
+    }
+}
