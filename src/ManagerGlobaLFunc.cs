@@ -648,7 +648,7 @@ public class ManagerGlobaLFunc
 	/// The object list is filled only on the first pass, while the height is still zero, so
 	/// recalculation does not add duplicates.
 	/// </summary>
-	public float GetMaximumCommonInterfHeight(bool bneed_recalc)
+	public float GetMaximumCommonInterfHeight(bool bneed_recalc = false)
 	{
 		GameObject[] arrayObjects;
 		float MainCamHeight;
@@ -1240,7 +1240,7 @@ public class ManagerGlobaLFunc
 	/// closing camera animations and fade in start, and this method is expected to be called again
 	/// with no_effClose set once they end.
 	/// </summary>
-	public void ExitCurrentSceneAndLoadNext(string sceneName, bool no_effClose, bool no_effOpen)
+	public void ExitCurrentSceneAndLoadNext(string sceneName, bool no_effClose, bool no_effOpen = true)
 	{
 		// Ignored while exit is locked or an item is flying to the inventory, so the item cannot
 		// be lost mid flight.
@@ -1594,9 +1594,7 @@ public class ManagerGlobaLFunc
 		ManagerSound.SetMuteBgMusic(PStrCurThrowScenes.musicMuting);
 
 		ManagerSound.SetMuteAmbient(PStrCurThrowScenes.ambientMuting);
-		// Ambient volume goes through the effect volume setter, so it replaces the effect volume
-		// set two lines above.
-		ManagerSound.SetVolumeEffectSounds(PStrCurThrowScenes.ambientVolume);
+		ManagerSound.SetVolumeLoopSounds(PStrCurThrowScenes.ambientVolume);
 
 		if(ManagerMoneyControl.PMoneyFieldTotalObj != null)
 		{
@@ -1982,7 +1980,7 @@ public class ManagerGlobaLFunc
 	/// come from the save file and Screen.currentResolution; otherwise the stored monitor
 	/// resolution is reused and only the fullscreen flag changes.
 	/// </summary>
-	public static void InitGameResolutionOnStart(Camera cam, bool b_Onstart, bool b_fullscr)
+	public static void InitGameResolutionOnStart(Camera cam, bool b_Onstart, bool b_fullscr = false)
 	{
 		float maxWidthHeightAspect;
 		bool use_FullScreen = true;

@@ -1,4 +1,3 @@
-using ULibFunctions;
 using UnityEngine;
 using System.Collections.Generic;
 
@@ -78,7 +77,7 @@ public static class ManagerMoneyControl
 		PMoneyBgTotalObj = gObj; 
 	}
 	// воспроизвести подсчет монет из fromObj в toObj
-	public static void FlowMoney(En_SourceMoneyFlow fromType, En_SourceMoneyFlow toType, GameObject FromObj, GameObject ToObj)
+	public static void FlowMoney(En_SourceMoneyFlow fromType, En_SourceMoneyFlow toType, GameObject FromObj = null, GameObject ToObj = null)
 	{
 		FlowMoney(fromType, toType, FromObj, ToObj, Def_TimeOneTickFlowMoney, Def_CountTickFlowMoney);
 	}

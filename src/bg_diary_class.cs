@@ -67,9 +67,7 @@ public class bg_diary_class : MonoBehaviour
 		}				
 		
 		ManagerDiary.DisableAllTextString();		
-		// Count - 1 leaves the last entry in the list; with an empty list the count is negative
-		// and RemoveRange throws.
-		ManagerDiary.ListVisibleOpenedObjects.RemoveRange(0, ManagerDiary.ListVisibleOpenedObjects.Count - 1); 
+		ManagerDiary.ListVisibleOpenedObjects.RemoveRange(0, ManagerDiary.ListVisibleOpenedObjects.Count); 
 		
 		// The diary camera is switched off only after the fade has finished.
 		ManagerGlobaLFunc.PDiaryCamera.enabled = false;

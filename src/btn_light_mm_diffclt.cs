@@ -1,0 +1,29 @@
+using UnityEngine;
+
+/// <summary>
+/// Light mode button of the difficulty submenu: a click stores difficulty 1 for the current player.
+/// </summary>
+public class btn_light_mm_diffclt : MonoBehaviour, I3dScaleInitParam
+{
+	Vector3 initial_position;
+
+	// Start comes after every Awake, so the play and arcade buttons have already found this one.
+	void Start()
+	{
+		MainMenuGlobClass.ListDifficult.Add(gameObject);
+		initial_position = transform.position;
+		gameObject.SetActive(false);
+	}
+
+	public void SetInitialParameters(Vector3 CorrectV3)
+	{
+		transform.position = CorrectV3 + initial_position;
+		transform.localScale = Vector3.one;
+	}
+
+	void OnMouseDown()
+	{
+		ManagerSound.PlaySound(("click_button"), 2);
+		MainMenuGlobClass.SetDifficultMode(1);
+	}
+}
