@@ -107,6 +107,8 @@ public class HogImplementationClass : MonoBehaviour
 		obj.GetComponent<Animator>().SetTrigger("F_start_scale");
 
 		GameObject particleObj = Instantiate(ManagerHog.PHogParticlesMainScene) as GameObject;
+		// the copy must not register itself as the template and hide, as the template does
+		DestroyImmediate(particleObj.GetComponent<particle_hog_mainscene_class>());
 		particleObj.name = "particle_" + tObj.name;
 		particleObj.transform.position = obj.transform.position;
 		particleObj.SetActive(true);

@@ -250,7 +250,7 @@ public static class ManagerRenderMenuClass
 	private static void EndOpenRenderMenu()
 	{
 		foreach (GameObject obj in GetMenuObjects(OpenedKeyMenu))
-			obj.SendMessage("OnEndOpenRenderMenu", SendMessageOptions.DontRequireReceiver);
+			obj.SendMessage("OnEndOpenRenderMenu", null, SendMessageOptions.DontRequireReceiver);
 	}
 
 	// The menu's objects that still exist (a scene's objects go with the scene).

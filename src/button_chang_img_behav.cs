@@ -78,7 +78,7 @@ public class button_chang_img_behav : MonoBehaviour
 		bPressed = false;
 		if (!bActive) return;
 		ShowState();
-		gameObject.SendMessage("mOnMouseEnter", SendMessageOptions.DontRequireReceiver);
+		gameObject.SendMessage("mOnMouseEnter", null, SendMessageOptions.DontRequireReceiver);
 	}
 
 	protected void OnMouseExit()
@@ -88,7 +88,7 @@ public class button_chang_img_behav : MonoBehaviour
 		bPressed = false;
 		if (!bActive) return;
 		ShowState();
-		gameObject.SendMessage("mOnMouseExit", SendMessageOptions.DontRequireReceiver);
+		gameObject.SendMessage("mOnMouseExit", null, SendMessageOptions.DontRequireReceiver);
 	}
 
 	protected void OnMouseDown()
@@ -96,7 +96,7 @@ public class button_chang_img_behav : MonoBehaviour
 		if (!bActive) return;
 		bPressed = true;
 		ShowState();
-		gameObject.SendMessage("mOnMouseDown", SendMessageOptions.DontRequireReceiver);
+		gameObject.SendMessage("mOnMouseDown", null, SendMessageOptions.DontRequireReceiver);
 		// A click that hides the button (a dialog closing) brings no OnMouseExit or OnMouseUp, so
 		// the button is shown idle for the next time it appears.
 		if (!gameObject.activeInHierarchy)
@@ -112,6 +112,6 @@ public class button_chang_img_behav : MonoBehaviour
 		if (!bActive || !bPressed) return;
 		bPressed = false;
 		ShowState();
-		gameObject.SendMessage("mOnMouseUp", SendMessageOptions.DontRequireReceiver);
+		gameObject.SendMessage("mOnMouseUp", null, SendMessageOptions.DontRequireReceiver);
 	}
 }

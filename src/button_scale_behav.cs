@@ -36,7 +36,7 @@ public class button_scale_behav : MonoBehaviour
 		bMouseOver = true;
 		bScaling = bInited;
 		if (bForwardMouse)
-			gameObject.SendMessage("mOnMouseEnter", SendMessageOptions.DontRequireReceiver);
+			gameObject.SendMessage("mOnMouseEnter", null, SendMessageOptions.DontRequireReceiver);
 	}
 
 	void OnMouseExit()
@@ -44,7 +44,7 @@ public class button_scale_behav : MonoBehaviour
 		bMouseOver = false;
 		bScaling = bInited;
 		if (bForwardMouse)
-			gameObject.SendMessage("mOnMouseExit", SendMessageOptions.DontRequireReceiver);
+			gameObject.SendMessage("mOnMouseExit", null, SendMessageOptions.DontRequireReceiver);
 	}
 
 	void Update()
