@@ -17,14 +17,15 @@ namespace Game.Tests
         public HostRun(string saveRoot = null)
         {
             SaveRoot = saveRoot ?? Path.Combine(Path.GetTempPath(), "game-tests-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(SaveRoot);
+            Directory.CreateDirectory(Path.Combine(SaveRoot, "cfg"));
         }
 
         public string SaveFile
         {
             get
             {
-                string[] files = Directory.GetFiles(SaveRoot, "gamesave.sav", SearchOption.AllDirectories);
+                // the game writes its Windows path (ApplicationData\TalmeLor\...), one file name here
+                string[] files = Directory.GetFiles(SaveRoot, "*gamesave.sav", SearchOption.AllDirectories);
                 return files.Length > 0 ? File.ReadAllText(files[0]) : "";
             }
         }
@@ -37,7 +38,7 @@ namespace Game.Tests
                 RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true,
                 UseShellExecute = false, WorkingDirectory = AppContext.BaseDirectory
             };
-            psi.Environment["XDG_CONFIG_HOME"] = SaveRoot;
+            psi.Environment["XDG_CONFIG_HOME"] = Path.Combine(SaveRoot, "cfg");
             psi.Environment["HOME"] = SaveRoot;
             using (Process p = Process.Start(psi))
             {
