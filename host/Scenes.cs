@@ -12,6 +12,15 @@ static class Scenes
         Add("splash_screen", Scene_splash_screen.Build);
         Add("persist", Scene_persist.Build);
         Add("main_menu", Scene_main_menu.Build);
+        Add("scene11", Scene_houses.Build<sc11_bgnd_class>);
+        Add("scene12", Scene_houses.Build<sc12_bgnd_class>);
+        Add("scene13", Scene_houses.Build<sc13_bgnd_class>);
+        Add("scene14", Scene_houses.Build<sc14_bgnd_class>);
+        Add("level_menu", Scene_level_menu.Build);
+        Add("video", Scene_video.Build);
+        Add("double", Scene_double.Build);
+        Add("shop", Scene_shop.Build);
+        Add("scene01", Scene_scene01.Build);
     }
 
     static void Add(string name, Action build)

@@ -426,7 +426,7 @@ public class VideoClass : MonoBehaviour {
 	//----------------------
 	public bool IsVideoPlaying()
 	{
-		return movTexture.isPlaying;
+		return movTexture != null && movTexture.isPlaying;
 	}
 
 	//----------------------
@@ -449,7 +449,8 @@ public class VideoClass : MonoBehaviour {
 			countClosing++;
 			if(countClosing > 31)
 			{
-				movTexture.Stop();
+				if(movTexture != null)
+					movTexture.Stop();
 				F_start_closing = false;
 				countClosing=0;
 				
