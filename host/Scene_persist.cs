@@ -71,6 +71,8 @@ static class Scene_persist
         Money();
         AskDouble();
         OptionsMenu();
+        InterfacePanel.Build();
+        Persist_panels.Build();
 
         Obj("unload_persist_scene").With<unload_persist_scene>();
     }

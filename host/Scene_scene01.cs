@@ -160,8 +160,9 @@ static class Scene_scene01
         GameObject init = Obj("init_obj").With<sc01_init_class>(i => i.ObjCtrlMinigame = control);
 
         // ---- the buttons at the left, the tools they put on the cursor, the bin below the board ----
-        GameObject molotok = Obj("molotok", -4.5f, -0.9f, 184f).Spr("molotok", box: true).With<active_object>().Hidden();
-        GameObject kirpich = Obj("kirpich", -4.5f, -1.7f, 184f).Spr("kirpich", box: true).With<active_object>().Hidden();
+        // The tools stand active off the view (active_object takes its collider at Start); a use puts them away.
+        GameObject molotok = Obj("molotok", -8f, -0.9f, 184f).Spr("molotok", box: true).With<active_object>();
+        GameObject kirpich = Obj("kirpich", -8f, -1.7f, 184f).Spr("kirpich", box: true).With<active_object>();
         Obj("btn_menu", -4.5f, 1.5f, 185f).Spr("menu_normal", box: true).With<sc01_trigger_menu_class>(t => States(t, "menu"));
         GameObject textMenu = Label("text_menu", -3.7f, 1.5f, 185f);
         Obj("btn_help", -4.5f, 0.7f, 185f).Spr("help_normal", box: true)

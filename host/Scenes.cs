@@ -21,6 +21,7 @@ static class Scenes
         Add("double", Scene_double.Build);
         Add("shop", Scene_shop.Build);
         Add("scene01", Scene_scene01.Build);
+        Add("map", Scene_map.Build);
     }
 
     static void Add(string name, Action build)

@@ -495,7 +495,7 @@ public static class UserDefinedClass
 
 		private static int index_bg_music = 0;
 		//изменяется каждый вызов, во избежание зацикливания 1 трека
-		public static readonly string[] ArrTagPageDiary = new string[0];
+		public static readonly string[] ArrTagPageDiary = new string[] {"page1", "page2"};
 		//для сцен, которые не нужно сохранять (возвращаться назад играя одну сцену)
 		private static string[] ArrSkipSaveScenes = new string[] {"splash_screen", "video", "persist", "map", "minigame_menu"};
 
@@ -995,6 +995,7 @@ public static class UserDefinedClass
 		{
 				string state = string.Empty;
 				ManagerGlobaLFunc PMClobalFunc = ManagerGlobaLFunc.Instance;
+				state = (PMClobalFunc.GetSaveSceneStruct (nameAskingState) != null) ? "access_only" : "no_access";
 				return state;
 		}
 

@@ -454,7 +454,7 @@ public static class ManagerVideo{	// *** 181014 каждый объект гуй
 				AudioSource Audio_MovieTexture = Go_VideoPlaneObj.AddComponent<AudioSource>();	// компонент для видео аудио выхода
 				Audio_MovieTexture.clip = PMovieFile.audioClip;	// звук картинки movie filia
 				// громкость звука воспроизведения файла фильма/анимации
-				if (!ManagerGlobaLFunc.PStrCurThrowScenes.musicMuting){
+				if (ManagerGlobaLFunc.PStrCurThrowScenes != null && !ManagerGlobaLFunc.PStrCurThrowScenes.musicMuting){
 					Audio_MovieTexture.volume = ManagerGlobaLFunc.PStrCurThrowScenes.musicVolume;
 				}else{
 					Audio_MovieTexture.volume = 0.0f;

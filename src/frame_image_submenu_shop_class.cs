@@ -91,7 +91,7 @@ public class frame_image_submenu_shop_class : MonoBehaviour {
 								Cur_Pframe_image_submenu_shop_class = gm.GetComponent<frame_image_submenu_shop_class>();
 								if (Cur_Pframe_image_submenu_shop_class != null) {
 									if (!(object.Equals(gm, gameObject))) {
-										if (Cur_Pframe_image_submenu_shop_class.price > ManagerMoneyControl.GetTotalValue()) {
+										if (Cur_Pframe_image_submenu_shop_class.price > ManagerMoneyControl.GetTotalValue() && !ManagerShop.PStrSave_shop.ListShopCells[i * ManagerShop.ArraySubMenuLists.GetLength(1) + j][Cur_Pframe_image_submenu_shop_class.num_smenu]) {
 											gm.GetComponent<buttonfont_chang_img_behav>().SetInActive(false);
 										}
 									}

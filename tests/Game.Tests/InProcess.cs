@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Runtime.CompilerServices;
 using UnityEngine;
 
 namespace Game.Tests
@@ -19,6 +20,7 @@ namespace Game.Tests
             Directory.CreateDirectory(Path.Combine(SaveRoot, "cfg"));
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(SaveRoot, "cfg"));
             EngineHost.Reset();
+            EngineHost.SetDataRoot(Root());
             UnityEngine.Random.InitState(1);
             Scenes.Register();
             EngineHost.Start("splash_screen");
@@ -26,6 +28,9 @@ namespace Game.Tests
             EngineHost.RunSeconds(2);
             if (player != null) { ManagerGlobaLFunc.Instance.OpenPlayer(player); EngineHost.RunSeconds(1); }
         }
+
+        // The repository root (its Assets folder is the engine's data path), from this file's place.
+        static string Root([CallerFilePath] string f = "") { return Path.GetFullPath(Path.Combine(Path.GetDirectoryName(f), "..", "..")); }
 
         public static void RunUntil(Func<bool> done, float seconds)
         {
