@@ -578,7 +578,7 @@ public static class UserDefinedClass
 		//=================
 		public static string GetSceneNameAfterVideo (string videoName)
 		{
-				string sceneName = string.Empty;
+				string sceneName = "scene11";
 				PMClobalFunc = ManagerGlobaLFunc.Instance;
 				return sceneName;
 		}

@@ -26,6 +26,8 @@ namespace UnityEngine
 
         internal static void Reset()
         {
+            foreach (GameObject go in objects) go.destroyed = true;
+            foreach (Component c in components) c.destroyed = true;
             objects.Clear(); components.Clear(); coroutines.Clear(); invokes.Clear(); destroyQueue.Clear();
             deferredAwake.Clear();
             activeScene = ""; pendingScene = null; quitPending = quit = false; building = 0;

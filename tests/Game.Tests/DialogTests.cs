@@ -36,6 +36,7 @@ namespace Game.Tests
             EngineHost.RunSeconds(1);
             Assert.False(InProcess.Shows("dialog_frame"));
             Assert.False(ManagerDialog.F_opened || ManagerDialog.F_opening || ManagerDialog.F_closing);
+            Assert.Empty(EngineHost.Exceptions);
         }
 
         [Fact]
@@ -52,6 +53,7 @@ namespace Game.Tests
             EngineHost.RunSeconds(0.5f);
             Assert.False(InProcess.Shows("bg_reject"));
             Assert.False(InProcess.Shows("Так не получится."));
+            Assert.Empty(EngineHost.Exceptions);
         }
 
         [Fact]
@@ -81,6 +83,7 @@ namespace Game.Tests
             Assert.Equal("200", GameObject.Find("value_in_double").GetComponent<TextMesh>().text);
             Assert.Equal("400", GameObject.Find("value_double_double").GetComponent<TextMesh>().text);
             Assert.Equal("double", EngineHost.SceneName);
+            Assert.Empty(EngineHost.Exceptions);
         }
     }
 }

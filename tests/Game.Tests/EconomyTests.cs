@@ -49,7 +49,22 @@ namespace Game.Tests
             EngineHost.RunSeconds(5);
         }
 
+        // Each double test ends out of the double: EngineHost.Reset (the next test's start) drops the objects
+        // without destroying them, so a drawn card left in the scene would stay in
+        // ManagerMoneyControl.lastGeneratedCardObj and join the next test's card history.
+        static void LeaveWithTake()
+        {
+            InProcess.Click("btn_take_double");
+            InProcess.RunUntil(() => EngineHost.SceneName == "main_menu", 10);
+        }
+
         static string TotalField() { return ManagerMoneyControl.PMoneyFieldTotalObj.GetComponent<TextMesh>().text; }
+
+        // The played cards the cameras show, oldest first.
+        static string[] Cards()
+        {
+            return EngineHost.Look().Where(l => l.StartsWith("card_double_played_")).Select(l => l.Substring(l.IndexOf(" [") + 1)).ToArray();
+        }
 
         static StructSave_double Dbl() { return ManagerGlobaLFunc.PStructSave_double; }
 
@@ -57,7 +72,8 @@ namespace Game.Tests
         {
             Application.Quit();
             EngineHost.Frame();
-            return File.ReadAllText(Directory.GetFiles(InProcess.SaveRoot, "*gamesave.sav", SearchOption.AllDirectories).Single());
+            string f = Directory.GetFiles(InProcess.SaveRoot, "*gamesave.sav", SearchOption.AllDirectories).Single();
+            return System.Text.RegularExpressions.Regex.Replace(File.ReadAllText(f), @">\s+<", "><");
         }
 
         // A price frame of the shop by name (active or not), and whether it takes clicks (not greyed out).
@@ -107,12 +123,11 @@ namespace Game.Tests
             Draw("btn_black_double");
             Assert.True(InProcess.Shows("value_in_double [text \"200\"]"));
             Assert.True(InProcess.Shows("value_step_double [text \"3\"]"));
-            Assert.True(InProcess.Shows("card_double_played_0 [sprite karta_krasnaya]"));
-            Assert.True(InProcess.Shows("card_double_played_1 [sprite karta_chernaya]"));
+            Assert.Equal(new[] { "[sprite karta_krasnaya]", "[sprite karta_chernaya]" }, Cards());
+            Assert.Equal("black", Dbl().lastGeneratedCardName);
             Assert.Equal(new[] { "red" }, Dbl().ListPrevCardsNameDouble);
 
-            InProcess.Click("btn_take_double");
-            InProcess.RunUntil(() => EngineHost.SceneName == "main_menu", 10);
+            LeaveWithTake();
             Assert.Equal(200, ManagerMoneyControl.GetTotalValue());   // 50·2^(3−1)
             Assert.Equal(0, Dbl().askDoubleMoney);
             Assert.Equal(1, Dbl().step);
@@ -138,7 +153,8 @@ namespace Game.Tests
             Assert.Equal(8, Dbl().step);
             Assert.Equal(5, Dbl().ListPrevCardsNameDouble.Count);
             Assert.Equal(5, ManagerMoneyControl.ListPrevCardsObjDouble.Count);
-            Assert.Equal("card_double_played_1", ManagerMoneyControl.ListPrevCardsObjDouble[0].name);
+            Assert.All(Dbl().ListPrevCardsNameDouble, n => Assert.Equal("red", n));
+            LeaveWithTake();
         }
 
         [Fact]
@@ -176,7 +192,8 @@ namespace Game.Tests
             Assert.True(GameObject.Find("shop_purchase_0_0_1") == null);
             string save = QuitAndReadSave();
             Assert.Contains("<totalMoney>7000</totalMoney>", save);
-            Assert.Contains("<boolean>true</boolean>\r\n          <boolean>true</boolean>\r\n          <boolean>false</boolean>", save);
+            Assert.Contains("<ListOfShopCells><CellShop><boolean>true</boolean><boolean>true</boolean><boolean>false</boolean>", save);
+            Assert.Contains("<ListLastBuyed><int>0</int><int>-1</int>", save);
         }
     }
 }

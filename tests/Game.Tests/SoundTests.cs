@@ -16,10 +16,13 @@ namespace Game.Tests
         [Fact]
         public void Explore()
         {
-            InProcess.Boot("Anna");
-            foreach (var l in EngineHost.Look()) o.WriteLine(l);
-            InProcess.Click("btn_opt_mm");
+            InProcess.Boot();
+            EngineHost.TypeText("Anna"); EngineHost.RunFrames(5);
+            InProcess.Click("btn_ok_enter_player_name");
             EngineHost.RunSeconds(2);
+            foreach (var l in EngineHost.Look()) o.WriteLine(l);
+            InProcess.Click("btn_moreless_mm");
+            EngineHost.RunSeconds(3);
             o.WriteLine("---- ch2 " + Ch(2).isPlaying);
             foreach (var l in EngineHost.Look()) o.WriteLine(l);
             foreach (var e in EngineHost.Exceptions) o.WriteLine(e.ToString());

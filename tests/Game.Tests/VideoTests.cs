@@ -28,7 +28,6 @@ namespace Game.Tests
             RunUntil(() => EngineHost.SceneName == "main_menu", 20f);
             EngineHost.RunSeconds(2f);
             ManagerGlobaLFunc.Instance.OpenPlayer("Anna");
-            if (ManagerGlobaLFunc.ListBufInterfCommonObjs == null) { ManagerGlobaLFunc.ListBufInterfCommonObjs = new List<GameObject>(); ManagerGlobaLFunc.ListBufInventoryObjs = new List<GameObject>(); ManagerGlobaLFunc.ListBufHogObjs = new List<GameObject>(); ManagerGlobaLFunc.ListBufMinigameObjs = new List<GameObject>(); } // TEMP
             ManagerGlobaLFunc.Instance.ExitCurrentSceneAndLoadNext("video", false, true);
             RunUntil(() => EngineHost.SceneName == "video", 5f);
             return Time.time + Frame;

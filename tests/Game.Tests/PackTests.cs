@@ -1,0 +1,78 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+    // Issue 7: ManagerPackOperation's queues, driven by the minigame's own calls (sc01_*) and run by
+    // interface_camera each frame.
+    public class PackTests
+    {
+        static float A(GameObject g) { return g.GetComponent<SpriteRenderer>().color.a; }
+
+        // Level 1 of the minigame for a player who has seen its help (so the timer starts at once).
+        static sc01_control_class EnterMinigame()
+        {
+            InProcess.Boot("Anna");
+            ManagerGlobaLFunc.PStrCurThrowScenes.pokazali_help = 1;
+            ManagerGlobaLFunc.Instance.ExitCurrentSceneAndLoadNext("scene01", false, true);
+            InProcess.RunUntil(() => EngineHost.SceneName == "scene01", 10);
+            return GameObject.Find("ObjCtrlMinigame").GetComponent<sc01_control_class>();
+        }
+
+        [Fact]
+        public void FadeReachesItsAlphaInItsTimeAndHidesTheBoardAtTheLevelEnd()
+        {
+            sc01_control_class c = EnterMinigame();
+            // sc01_start_level shows the start panel from alpha 0 to 1 over 0.3 s
+            InProcess.RunUntil(() => c.begin_fon.activeSelf, 5);
+            Assert.True(A(c.begin_fon) < 0.2f);
+            EngineHost.RunSeconds(0.15f);
+            Assert.InRange(A(c.begin_fon), 0.3f, 0.7f);
+            EngineHost.RunSeconds(0.17f);
+            Assert.Equal(1f, A(c.begin_fon));
+
+            // the board is shown; the level ends (sc01_analiz_class's last step) and a click on the
+            // results closes them: sc01_complete_class fades every cell to 0 in 0.3 s and hides it
+            InProcess.RunUntil(() => c.mas_fishka_clone[195].activeSelf, 10);
+            GameObject.Find("analiz_obj").SendMessage("sc01_complete_level");
+            EngineHost.RunSeconds(2);
+            InProcess.Click("complete_fon");          // the end of the fade comes 0.6 + 0.3 s after
+            EngineHost.RunSeconds(0.6f);
+            Assert.True(c.mas_fishka_clone.All(f => f.activeSelf));
+            EngineHost.RunSeconds(0.3f);
+            Assert.True(c.mas_fishka_clone.All(f => !f.activeSelf && A(f) == 0f));
+            Assert.Empty(EngineHost.Exceptions);
+        }
+
+        [Fact]
+        public void PulseRunsUntilRemoved()
+        {
+            EnterMinigame();
+            GameObject red = GameObject.Find("time_red");
+            TextMesh sec = GameObject.Find("text_secunde").GetComponent<TextMesh>(), min = GameObject.Find("text_minute").GetComponent<TextMesh>();
+            // sc01_time_class pulses the time marker (1 → 0 → 1 in 2 s) while the level's time runs
+            float[] a = Enumerable.Range(0, 8).Select(i => { EngineHost.RunSeconds(0.5f); return A(red); }).ToArray();
+            Assert.True(a.Max() - a.Min() > 0.8f);
+            // at 00:00 it takes the pulse out and sets alpha 1, which then stays
+            InProcess.RunUntil(() => min.text == "00" && sec.text == "00", 300);
+            EngineHost.RunSeconds(1.5f);
+            for (int i = 0; i < 5; i++) { EngineHost.RunSeconds(0.3f); Assert.Equal(1f, A(red)); }
+        }
+
+        [Fact]
+        public void QueuesAreEmptiedOnASceneChange()
+        {
+            sc01_control_class c = EnterMinigame();
+            InProcess.RunUntil(() => c.begin_fon.activeSelf, 5);   // a fade and the pulse queued
+            Assert.True(ManagerPackOperation.F_pack_alpha_active && ManagerPackOperation.F_pack_pulse_active);
+            ManagerGlobaLFunc.Instance.ExitCurrentSceneAndLoadNext("main_menu", false, true);
+            Assert.False(ManagerPackOperation.F_pack_alpha_active || ManagerPackOperation.F_pack_pulse_active || ManagerPackOperation.F_pack_scale_active);
+            float begin = A(c.begin_fon), red = A(GameObject.Find("time_red"));
+            EngineHost.RunFrames(6);                                 // the scene still shows, fading out
+            Assert.Equal("scene01", EngineHost.SceneName);
+            Assert.Equal(begin, A(c.begin_fon));
+            Assert.Equal(red, A(GameObject.Find("time_red")));
+        }
+    }
+}
