@@ -1,9 +1,10 @@
-// Part of scene persist (called from Scene_persist.Build): the interface panel's buttons at the bottom corners
-// of the view, on the Interface layer, tagged as the common interface that ManagerGlobaLFunc.ShowUserControls
-// moves; shown where ShowUserControls leaves a shown panel (inside the interface camera's view). The map and
-// diary buttons at the left, the menu button at the right with the options menu's background (layer MenuOpt,
-// behind the options, which persist places and the game scenes shift by CorrectionMenuPosV3 = (4, 0.5)),
-// hidden until the menu opens. Images: atlases Images/Interface/inv_*_set.
+// Part of scene persist (called from Scene_persist.Build): the interface panel, on the Interface layer, tagged
+// as the common interface that ManagerGlobaLFunc.ShowUserControls moves, and standing where a shown panel stands
+// (inside the interface camera's view). At the bottom left its background inventory_bg_left (InterfCommonBgClass,
+// which makes the panel's list; it hangs on the interface camera, which keeps it through every scene) with the
+// map and diary buttons; at the bottom right the menu button, with the options menu's background (layer MenuOpt,
+// behind the options, which the game scenes shift by CorrectionMenuPosV3 = (4, 0.5)), hidden until the menu
+// opens. Button images: atlases Images/Interface/inv_*_set.
 using UnityEngine;
 using static Make;
 
@@ -11,6 +12,8 @@ static class InterfacePanel
 {
     public static void Build()
     {
+        Obj("inventory_bg_left", -5.75f, -3.2f, 21f, GameObject.Find("InterfaceCamera"), "Interface", "Tag_common_interf")
+            .Sprite("Images/Interface/inventory_bg_left").With<InterfCommonBgClass>();
         Button("Btn_map_inv", -6.2f);
         Button("Btn_diary_inv", -5.3f);
         GameObject bg = Obj("BgOptionsMenu", 4f, 0.5f, 2f, layer: "MenuOpt").Sprite("Images/Menu/Options/bg_options_menu").With<subbg_for_rend_menu_class>();

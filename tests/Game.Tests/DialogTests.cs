@@ -1,6 +1,4 @@
-using System.IO;
 using System.Linq;
-using System.Runtime.CompilerServices;
 using UnityEngine;
 using Xunit;
 
@@ -10,18 +8,12 @@ namespace Game.Tests
     // (interface_camera's clicks, the double's buttons), in process after the real start.
     public class DialogTests
     {
-        static void Boot([CallerFilePath] string src = "")
-        {
-            EngineHost.SetDataRoot(Path.GetFullPath(Path.Combine(Path.GetDirectoryName(src), "..", "..")));
-            InProcess.Boot("Anna");
-        }
-
         static void ClickAt(float x, float y) { EngineHost.MoveMouse(x, y); EngineHost.Frame(); EngineHost.Click(0); }
 
         [Fact]
         public void TwoPhraseDialogAdvancesByClickToItsEnd()
         {
-            Boot();
+            InProcess.Boot("Anna");
             ManagerDialog.OpenDialog("dlg_hello_1");
             InProcess.RunUntil(() => ManagerDialog.F_opened, 2);
             Assert.True(InProcess.Shows("Привет! Я Майк"));
@@ -42,7 +34,7 @@ namespace Game.Tests
         [Fact]
         public void RejectionClosesOnClick()
         {
-            Boot();
+            InProcess.Boot("Anna");
             EngineHost.MoveMouse(683, 384); EngineHost.Frame();
             ManagerDialog.OpenRejection("dummy02", 10f);
             EngineHost.RunFrames(2);
@@ -56,16 +48,23 @@ namespace Game.Tests
             Assert.Empty(EngineHost.Exceptions);
         }
 
+        // The double entered from its offer (ManagerMoneyControl.SetAskDoubleValue, the "Key_AskDouble" render
+        // menu, its yes button), as the economy tests do.
+        internal static void EnterDouble()
+        {
+            InProcess.Boot("Anna");
+            ManagerMoneyControl.SetAskDoubleValue(100);
+            ManagerRenderMenuClass.OpenRenderMenu("Key_AskDouble");
+            EngineHost.RunSeconds(1);
+            InProcess.Click("btn_yes_ask_double");
+            InProcess.RunUntil(() => EngineHost.SceneName == "double", 5);
+            EngineHost.RunSeconds(2);
+        }
+
         [Fact]
         public void DoubleWinTitleReachesSceneHandler()
         {
-            Boot();
-            StructSave_double d = ManagerGlobaLFunc.PStructSave_double;
-            d.askDoubleMoney = 100; d.step = 1; d.b_player_took_money = false; d.b_show_double_result = false;
-            d.returnSceneNameAfterDouble = "main_menu";
-            ManagerGlobaLFunc.Instance.ExitCurrentSceneAndLoadNext("double", false, true);
-            InProcess.RunUntil(() => EngineHost.SceneName == "double", 5);
-            EngineHost.RunSeconds(2);
+            EnterDouble();
             Assert.Equal("1", GameObject.Find("value_step_double").GetComponent<TextMesh>().text);
 
             // The card drawn is red when Random.value >= 0.5 (ManagerMoneyControl.GenerateCardInDeckDouble).

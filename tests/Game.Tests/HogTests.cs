@@ -1,5 +1,3 @@
-using System.IO;
-using System.Runtime.CompilerServices;
 using UnityEngine;
 using Xunit;
 
@@ -9,29 +7,22 @@ namespace Game.Tests
     // its object in the scene ("key_1" belongs to the word "key"), taken from the start as a player does.
     public class HogTests
     {
-        static void BootToScene([CallerFilePath] string src = "")
+        static void BootToScene()
         {
-            EngineHost.SetDataRoot(Path.GetFullPath(Path.Combine(Path.GetDirectoryName(src), "..", "..")));
-            InProcess.Boot("Anna");
-            EngineHost.RegisterScene("hog_test", () =>
+            InventoryTests.BootToScene("hog_test", () =>
             {
-                Make.Obj("Main Camera", 0f, 0f, -10f, tag: "MainCamera").Cam(0f);
-                Make.Obj("scene_bg").With<TestSceneClass>();
                 Make.Obj("hog").With<HogImplementationClass>();
                 Word("key", "ключ", -2f);
                 Word("cup", "чашка", 2f);
                 Make.Obj("key_1", -3f, 1f, 10f).Sprite("Images/Interface/Inventory/open_plus_anim").With<standart_click_item>();
                 Make.Obj("cup_1", 3f, 1f, 10f).Sprite("Images/Interface/Inventory/open_plus_anim").With<standart_click_item>();
             });
-            ManagerGlobaLFunc.Instance.ExitCurrentSceneAndLoadNext("hog_test", false, true);
-            InProcess.RunUntil(() => EngineHost.SceneName == "hog_test", 5);
-            EngineHost.RunSeconds(2);
         }
 
         static void Word(string name, string text, float x)
         {
             Make.Obj(name, x, -3.35f, 20f, layer: "Interface", tag: "Tag_hog").Text("", 28)
-                .With<standart_hog_item>().With<hog_text_ontable_class>(h => { h.text_show = text; h.typeModify = EnHogTypeModify.normal; });
+                .With<standart_hog_item>().With<hog_text_ontable_class>(h => h.text_show = text);
         }
 
         [Fact]

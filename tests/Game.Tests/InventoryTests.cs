@@ -1,6 +1,4 @@
-using System.IO;
 using System.Linq;
-using System.Runtime.CompilerServices;
 using UnityEngine;
 using Xunit;
 
@@ -17,28 +15,24 @@ namespace Game.Tests
     // add_inventory_class, named after their inventory XML tags), taken from the start as a player does.
     public class InventoryTests
     {
-        static void BootToScene([CallerFilePath] string src = "")
+        // From the start to a small scene of the test's own: its camera, its scene script and the objects build makes.
+        internal static void BootToScene(string name, System.Action build)
         {
-            EngineHost.SetDataRoot(Path.GetFullPath(Path.Combine(Path.GetDirectoryName(src), "..", "..")));
-            // The plan's objects are found once per run (InventoryGlobFuncClass.InitDetailPlanObj); a new run in this
-            // process starts without them, as a new program would.
-            InventoryGlobFuncClass.PBg_DetailPlus_plan = InventoryGlobFuncClass.AnimObjOpenDetailPlanBottom = InventoryGlobFuncClass.AnimObjOpenDetailPlanUp
-                = InventoryGlobFuncClass.AnimObjOpenDetailPlanLeft = InventoryGlobFuncClass.AnimObjOpenDetailPlanRight = null;
             InProcess.Boot("Anna");
-            EngineHost.RegisterScene("inv_test", () =>
+            EngineHost.RegisterScene(name, () =>
             {
                 Make.Obj("Main Camera", 0f, 0f, -10f, tag: "MainCamera").Cam(0f);
                 Make.Obj("scene_bg").With<TestSceneClass>();
-                Make.Obj("part_shkatulka_inv", -2f, 1f, 10f).Sprite("Images/Interface/Inventory/open_plus_anim", box: true).With<add_inventory_class>();
-                Make.Obj("part_shkatulka_inv", 0f, 1f, 10f).Sprite("Images/Interface/Inventory/open_plus_anim", box: true).With<add_inventory_class>();
-                Make.Obj("fish_sphera_inv", 2f, 1f, 10f).Sprite("Images/Interface/Inventory/open_plus_anim", box: true).With<add_inventory_class>();
+                build();
             });
-            ManagerGlobaLFunc.Instance.ExitCurrentSceneAndLoadNext("inv_test", false, true);
-            InProcess.RunUntil(() => EngineHost.SceneName == "inv_test", 5);
+            ManagerGlobaLFunc.Instance.ExitCurrentSceneAndLoadNext(name, false, true);
+            InProcess.RunUntil(() => EngineHost.SceneName == name, 5);
             EngineHost.RunSeconds(2);
         }
 
-        static void ClickObj(GameObject go, int button = 0) { EngineHost.MoveMouseTo(go); EngineHost.Frame(); EngineHost.Click(button); EngineHost.RunFrames(10); }
+        static void Item(string name, float x) { Make.Obj(name, x, 1f, 10f).Sprite("Images/Interface/Inventory/open_plus_anim", box: true).With<add_inventory_class>(); }
+
+        static void ClickObj(GameObject go) { EngineHost.MoveMouseTo(go); EngineHost.Frame(); EngineHost.Click(0); EngineHost.RunFrames(10); }
 
         // A click on the object attaches it to the cursor; a click on the inventory sends it to its slot.
         static void TakeIn(GameObject item)
@@ -55,7 +49,7 @@ namespace Game.Tests
         [Fact]
         public void ItemsLandStackAttachReturnAndOpenTheirPlan()
         {
-            BootToScene();
+            BootToScene("inv_test", () => { Item("part_shkatulka_inv", -2f); Item("part_shkatulka_inv", 0f); Item("fish_sphera_inv", 2f); });
             GameObject[] parts = Object.FindObjectsOfType(typeof(add_inventory_class)).Select(c => ((Component)c).gameObject).Where(g => g.name == "part_shkatulka_inv").ToArray();
             Vector3 slot1 = GameObject.Find("TargetFlyInv1").transform.position, slot2 = GameObject.Find("TargetFlyInv2").transform.position;
 

@@ -1,6 +1,4 @@
-using System.IO;
 using System.Linq;
-using System.Runtime.CompilerServices;
 using UnityEngine;
 using Xunit;
 
@@ -10,22 +8,10 @@ namespace Game.Tests
     // outside it; the minigame table slid out and back in by ManagerGlobaLFunc.
     public class MinigameHelpTests
     {
-        static void BootToDouble([CallerFilePath] string src = "")
-        {
-            EngineHost.SetDataRoot(Path.GetFullPath(Path.Combine(Path.GetDirectoryName(src), "..", "..")));
-            InProcess.Boot("Anna");
-            StructSave_double d = ManagerGlobaLFunc.PStructSave_double;
-            d.askDoubleMoney = 100; d.step = 1; d.b_player_took_money = false; d.b_show_double_result = false;
-            d.returnSceneNameAfterDouble = "main_menu";
-            ManagerGlobaLFunc.Instance.ExitCurrentSceneAndLoadNext("double", false, true);
-            InProcess.RunUntil(() => EngineHost.SceneName == "double", 5);
-            EngineHost.RunSeconds(2);
-        }
-
         [Fact]
         public void DoubleHelpShowsTextRowsAndClosesOnClickOutside()
         {
-            BootToDouble();
+            DialogTests.EnterDouble();
             Assert.True(ManagerGlobaLFunc.HelpPressingHandler());   // bg_double_class.HelpHintPressing
             InProcess.RunUntil(() => ManagerMinigame.F_mg_help_opened, 2);
             var rows = EngineHost.Look().Where(l => l.StartsWith("text_str_") && l.Contains("_mg_help_bg")).ToList();
@@ -43,7 +29,7 @@ namespace Game.Tests
         [Fact]
         public void MinigameTableSlidesOutAndIn()
         {
-            BootToDouble();
+            DialogTests.EnterDouble();
             ManagerGlobaLFunc g = ManagerGlobaLFunc.Instance;
             GameObject table = GameObject.Find("minigame_bg_table"), skip = GameObject.Find("SkipEmptyFillMinigameTable");
             Vector3 shown = table.GetComponent<MinigameBgClass>().InitialCoordV3, skipShown = skip.transform.position;

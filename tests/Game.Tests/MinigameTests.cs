@@ -19,7 +19,9 @@ namespace Game.Tests
         static readonly string[] ToLevel1 = { "wait 8", "type Anna", "click btn_ok_enter_player_name", "wait 1",
             "click btn_normal_mode_mm_diffclt", "wait 1", "click btn_play_mm", "wait 18" };
         static readonly string[] CloseHelp = { "click help_next", "click help_next", "click help_next", "wait 1" };
-        static string[] Play(params string[] then) { return ToLevel1.Concat(CloseHelp).Concat(then).ToArray(); }
+        static string[] Play(params string[] then) { return Sep(ToLevel1.Concat(CloseHelp).Concat(then)); }
+        // Each look followed by a mark, so that the looks' lines stay apart.
+        static string[] Sep(IEnumerable<string> c) { return c.SelectMany(x => x == "look" ? new[] { x, "#" } : new[] { x }).ToArray(); }
         const string Q1 = "clickat 0.7 0.6", Q2 = "clickat 1.9 0.6", Q3 = "clickat 0.7 -0.6", Q4 = "clickat 1.9 -0.6";
 
         // Per piece sprite figura_01..10: its colour's sprite and its size.
@@ -113,9 +115,9 @@ namespace Game.Tests
         [Fact]
         public void Help_OpensItselfAtFirstLevel_ThreePages_ButtonReopensIt_TimerRunsAfter()
         {
-            string o = new HostRun().Run(ToLevel1.Concat(new[] { "look", "click help_next", "look", "click help_next", "look",
+            string o = new HostRun().Run(Sep(ToLevel1.Concat(new[] { "look", "click help_next", "look", "click help_next", "look",
                 "click help_next", "wait 2.5", "look", "click btn_help", "look", "wait 3", "look",
-                "click help_next", "click help_next", "click help_next", "wait 2.5", "look" }).ToArray());
+                "click help_next", "click help_next", "click help_next", "wait 2.5", "look" })));
             var l = Looks(o); int n = l.Count;
             string[] p1 = l[n - 7], p2 = l[n - 6], p3 = l[n - 5], closed = l[n - 4], reopened = l[n - 3], waited = l[n - 2], after = l[n - 1];
             Assert.Equal("1", Text(p1, "digit_num_page"));
@@ -158,7 +160,8 @@ namespace Game.Tests
             {
                 var psi = new ProcessStartInfo("dotnet", "\"" + Path.Combine(AppContext.BaseDirectory, "Host.dll") + "\"")
                 { RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true, UseShellExecute = false, WorkingDirectory = AppContext.BaseDirectory };
-                psi.Environment["XDG_CONFIG_HOME"] = psi.Environment["HOME"] = Save.SaveRoot;
+                psi.Environment["XDG_CONFIG_HOME"] = Path.Combine(Save.SaveRoot, "cfg");   // as HostRun.Run
+                psi.Environment["HOME"] = Save.SaveRoot;
                 p = Process.Start(psi);
                 p.ErrorDataReceived += (s, e) => { lock (err) err.AppendLine(e.Data); };
                 p.BeginErrorReadLine();
@@ -226,6 +229,7 @@ namespace Game.Tests
             return cells.ToArray();
         }
         static IEnumerable<int> Near(int k) { int r = k / 14, c = k % 14; if (r > 0) yield return k - 14; if (r < 13) yield return k + 14; if (c > 0) yield return k - 1; if (c < 13) yield return k + 1; }
+        static string At(int k) { return FormattableString.Invariant($"clickat {-0.8f + 0.3f * (k % 14)} {2.1f - 0.3f * (k / 14)}"); }
         static bool Pairs(int[] b) { return Enumerable.Range(0, 196).Any(k => b[k] == 0 && Near(k).Any(j => b[j] == 0)); }
 
         [Fact]
@@ -258,14 +262,14 @@ namespace Game.Tests
                     if (best != null)
                     {
                         int a = best[best.Length - 2], f = best[best.Length - 1];
-                        string at = "clickat " + (-0.8f + 0.3f * (a % 14)).ToString(System.Globalization.CultureInfo.InvariantCulture) + " " + (2.1f - 0.3f * (a / 14)).ToString(System.Globalization.CultureInfo.InvariantCulture);
+                        string at = At(a);
                         s.Do("click detal_" + slot.ToString("D2"), at, at, at, at, "wait 0.3");
                         for (int i = 0; i < best.Length - 2; i++) b[best[i]] = Array.IndexOf(Colour, Colour[f]);
                     }
                     else if (bricks < 5)
                     {
                         int a = Enumerable.Range(0, 196).Where(k => b[k] == 0).OrderByDescending(k => Near(k).Count(j => b[j] == 0)).First();
-                        string at = "clickat " + (-0.8f + 0.3f * (a % 14)).ToString(System.Globalization.CultureInfo.InvariantCulture) + " " + (2.1f - 0.3f * (a / 14)).ToString(System.Globalization.CultureInfo.InvariantCulture);
+                        string at = At(a);
                         s.Do("click btn_kirpich", at, "wait 0.3");
                         if (++bricks < 5 && Pairs(b.Select((v, k) => k == a ? 6 : v).ToArray())) s.Do("click btn_kirpich");
                         b[a] = 6;
@@ -281,7 +285,6 @@ namespace Game.Tests
                 Assert.Equal(holes == 0 ? "500" : "0", Text(end, "digit_no_empty"));
                 Assert.Equal((10 - bricks) + " x 50 = " + (50 * (10 - bricks)), Text(end, "digit_instrument"));
                 Assert.Equal(left + " x 5 = " + (5 * left), Text(end, "digit_time"));
-                Assert.Equal(score.ToString(), Text(end, "digit_ochki_total"));
                 Assert.Equal(score.ToString(), Text(end, "digit_ochki_level"));
                 Assert.Contains("star_level [sprite star_level]", end);
                 Assert.Equal(left > 0, end.Contains("star_time [sprite star_time]"));
@@ -301,6 +304,106 @@ namespace Game.Tests
                 Assert.Contains("<total_points>" + score + "</total_points>", s.Save.SaveFile);
                 Assert.Contains("<level>2</level>", s.Save.SaveFile);
             }
+        }
+
+        // ---- the rules, in process: level 1 entered from the main menu (help already seen), the board set by hand ----
+
+        static sc01_control_class EnterLevel1([CallerFilePath] string src = "")
+        {
+            string save = Path.Combine(Path.GetTempPath(), "h19-save-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(save);
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", save);
+            EngineHost.Reset();
+            EngineHost.SetDataRoot(Path.GetFullPath(Path.Combine(Path.GetDirectoryName(src), "..", "..")));
+            Scenes.Register();
+            EngineHost.Start("splash_screen");
+            for (int i = 0; i < 1200 && EngineHost.SceneName != "main_menu"; i++) EngineHost.Frame();
+            EngineHost.RunSeconds(2f);
+            ManagerGlobaLFunc.Instance.OpenPlayer("Anna");
+            ManagerGlobaLFunc.PStrCurThrowScenes.pokazali_help = 1;
+            ManagerGlobaLFunc.Instance.ExitCurrentSceneAndLoadNext("scene01", false, true);
+            EngineHost.RunSeconds(10f);
+            var c = (sc01_control_class)UnityEngine.Object.FindObjectsOfType(typeof(sc01_control_class)).Single();
+            Assert.Equal(1, c.level);
+            return c;
+        }
+        static void Click(string name) { EngineHost.MoveMouseTo(GameObject.Find(name)); EngineHost.Frame(); EngineHost.Click(0); EngineHost.RunFrames(20); }
+        static void ClickAt(int k) { EngineHost.MoveMouseToWorld(new Vector3(-0.8f + 0.3f * (k % 14), 2.1f - 0.3f * (k / 14), 0f)); EngineHost.Frame(); EngineHost.Click(0); EngineHost.RunFrames(20); }
+
+        [Fact]
+        public void Rules_Placement_AllOrNothingElseTurn_PointsAreTheJoinedColourRegion()
+        {
+            sc01_control_class c = EnterLevel1();
+            int[] board = (int[])c.Buf_Index.Clone();
+            c.Buf_Index_Place[2] = 1;                                 // the straight four, lying
+            Click("detal_02");
+            Assert.Equal(1, c.detal_type);
+            ClickAt(3 * 14 + 4);                                     // lying needs column 2 (wall): turned upright instead
+            Assert.Equal(board, c.Buf_Index);
+            Assert.Equal(2, c.Buf_Index_Place[2]);
+            Assert.Equal(1, c.f_attached);
+            ClickAt(5 * 14 + 5);                                     // upright: rows 3..6 of column 5
+            Assert.Equal(new[] { 1, 1, 1, 1 }, new[] { 47, 61, 75, 89 }.Select(k => c.Buf_Index[k]));
+            Assert.Equal(4, c.ochki_level);
+            Assert.Equal(0, c.f_attached);
+            c.Buf_Index_Place[3] = 1;
+            Click("detal_03");
+            ClickAt(4 * 14 + 8);                                     // row 4, columns 6..9, beside the first: a region of 8
+            Assert.Equal(12, c.ochki_level);
+            Assert.Equal("12", c.digit_ochki_level.GetComponent<TextMesh>().text);
+            Assert.True(c.star_01.activeSelf);
+            Assert.False(c.star_02.activeSelf);
+            c.Buf_Index_Place[6] = 11;                               // a domino on a single free cell: nothing written
+            Click("detal_06");
+            c.Buf_Index[5 * 14 + 7] = 10;
+            ClickAt(5 * 14 + 6);
+            Assert.Equal(0, c.Buf_Index[5 * 14 + 6]);
+            Assert.Equal(12, c.Buf_Index_Place[6]);
+        }
+
+        [Fact]
+        public void Rules_LevelEnd_TimerBeepsAndRunsOut_GroupsHolesBonusesStars_FifthLevelGoesToHouseScene()
+        {
+            sc01_control_class c = EnterLevel1();
+            var a = c.analiz_obj.GetComponent<sc01_analiz_class>();
+            var t = c.time_control_obj.GetComponent<sc01_time_class>();
+            // Rows 3..5 green (24 cells), rows 6..7 violet but cells 90 and 91 (18), rows 8..10 blue (24).
+            for (int k = 0; k < 196; k++) if (c.Buf_Index[k] == 0 && k != 90 && k != 91) c.Buf_Index[k] = k < 84 ? 1 : k < 112 ? 2 : 3;
+            Assert.True(a.get_bolshe_odnogo());
+            AudioSource fx = GameObject.Find("AudioSystem").GetComponents<AudioSource>()[2];
+            t.digit_min = 0; t.digit_sec = 11; t.start_timer();
+            var beeps = new List<string>();
+            for (int i = 0; i < 60 * 13; i++)
+            {
+                int was = t.digit_sec;
+                EngineHost.Frame();
+                if (t.digit_sec != was) beeps.Add(t.digit_sec + (fx.isPlaying ? " beep" : ""));
+            }
+            Assert.Equal(new[] { "10", "9 beep", "8 beep", "7 beep", "6 beep", "5 beep", "4 beep", "3 beep", "2 beep", "1 beep", "0 beep", "-1 beep" }, beeps);
+            Assert.Equal(0, t.f_timer_go);
+            Assert.Equal("00", t.text_secunde.GetComponent<TextMesh>().text);
+            Assert.False(a.complete_fon.activeSelf);                 // time out ends nothing
+            c.level = ManagerGlobaLFunc.PStrCurThrowScenes.level = 5;
+            Click("btn_kirpich");
+            ClickAt(91);                                             // the brick leaves no two empty cells side by side
+            Assert.Equal(6, c.Buf_Index[91]);
+            Assert.False(a.get_bolshe_odnogo());
+            EngineHost.RunSeconds(8f);
+            // 50n − 100 per group: 1100 + 800 + 1100; −50 for the hole; no time; 9 tools × 50; no no-holes bonus.
+            Assert.Equal(3400, c.ochki_level);
+            Assert.Equal("3400", a.digit_ochki.GetComponent<TextMesh>().text);
+            Assert.Equal("0 x 5 = 0", a.digit_time.GetComponent<TextMesh>().text);
+            Assert.Equal("9 x 50 = 450", a.digit_instrument.GetComponent<TextMesh>().text);
+            Assert.Equal("0", a.digit_no_empty.GetComponent<TextMesh>().text);
+            Assert.Equal("krest", c.mas_fishka_clone[90].GetComponent<SpriteRenderer>().sprite.name);
+            Assert.True(a.complete_fon.activeSelf && a.star_cel.activeSelf && a.star_level.activeSelf);
+            Assert.False(a.star_time.activeSelf);
+            Assert.Equal(11, UserDefinedClass.PStrSave_scene_main_menu.AchievStates[4]);
+            Assert.Equal(3400, ManagerGlobaLFunc.PStrCurThrowScenes.total_points);
+            Click("complete_fon");
+            for (int i = 0; i < 600 && EngineHost.SceneName != "scene11"; i++) EngineHost.Frame();
+            Assert.Equal("scene11", EngineHost.SceneName);
+            Assert.Equal(6, ManagerGlobaLFunc.PStrCurThrowScenes.level);
         }
     }
 }

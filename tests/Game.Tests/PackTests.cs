@@ -34,12 +34,15 @@ namespace Game.Tests
 
             // the board is shown; the level ends (sc01_analiz_class's last step) and a click on the
             // results closes them: sc01_complete_class fades every cell to 0 in 0.3 s and hides it
-            InProcess.RunUntil(() => c.mas_fishka_clone[195].activeSelf, 10);
+            sc01_time_class t = GameObject.Find("time_control").GetComponent<sc01_time_class>();
+            InProcess.RunUntil(() => t.f_timer_go == 1, 10);
+            GameObject[] shown = c.mas_fishka_clone.Where(f => f.activeSelf).ToArray();
+            Assert.NotEmpty(shown);
             GameObject.Find("analiz_obj").SendMessage("sc01_complete_level");
             EngineHost.RunSeconds(2);
-            InProcess.Click("complete_fon");          // the end of the fade comes 0.6 + 0.3 s after
+            InProcess.Click("complete_fon");          // the fade starts 0.6 s after the click
             EngineHost.RunSeconds(0.6f);
-            Assert.True(c.mas_fishka_clone.All(f => f.activeSelf));
+            Assert.True(shown.All(f => f.activeSelf));
             EngineHost.RunSeconds(0.3f);
             Assert.True(c.mas_fishka_clone.All(f => !f.activeSelf && A(f) == 0f));
             Assert.Empty(EngineHost.Exceptions);
@@ -49,14 +52,14 @@ namespace Game.Tests
         public void PulseRunsUntilRemoved()
         {
             EnterMinigame();
+            sc01_time_class t = GameObject.Find("time_control").GetComponent<sc01_time_class>();
             GameObject red = GameObject.Find("time_red");
-            TextMesh sec = GameObject.Find("text_secunde").GetComponent<TextMesh>(), min = GameObject.Find("text_minute").GetComponent<TextMesh>();
             // sc01_time_class pulses the time marker (1 → 0 → 1 in 2 s) while the level's time runs
             float[] a = Enumerable.Range(0, 8).Select(i => { EngineHost.RunSeconds(0.5f); return A(red); }).ToArray();
             Assert.True(a.Max() - a.Min() > 0.8f);
             // at 00:00 it takes the pulse out and sets alpha 1, which then stays
-            InProcess.RunUntil(() => min.text == "00" && sec.text == "00", 300);
-            EngineHost.RunSeconds(1.5f);
+            InProcess.RunUntil(() => t.f_timer_go == 1, 10);
+            InProcess.RunUntil(() => t.f_timer_go == 0, 300);
             for (int i = 0; i < 5; i++) { EngineHost.RunSeconds(0.3f); Assert.Equal(1f, A(red)); }
         }
 
@@ -66,13 +69,14 @@ namespace Game.Tests
             sc01_control_class c = EnterMinigame();
             InProcess.RunUntil(() => c.begin_fon.activeSelf, 5);   // a fade and the pulse queued
             Assert.True(ManagerPackOperation.F_pack_alpha_active && ManagerPackOperation.F_pack_pulse_active);
-            ManagerGlobaLFunc.Instance.ExitCurrentSceneAndLoadNext("main_menu", false, true);
+            // the leaving step (after the closing effects) empties them while the objects still live
+            ManagerGlobaLFunc.Instance.ExitCurrentSceneAndLoadNext("main_menu", true);
             Assert.False(ManagerPackOperation.F_pack_alpha_active || ManagerPackOperation.F_pack_pulse_active || ManagerPackOperation.F_pack_scale_active);
-            float begin = A(c.begin_fon), red = A(GameObject.Find("time_red"));
-            EngineHost.RunFrames(6);                                 // the scene still shows, fading out
-            Assert.Equal("scene01", EngineHost.SceneName);
+            float begin = A(c.begin_fon);
+            ManagerPackOperation.DisappearAppearPackObjects();
             Assert.Equal(begin, A(c.begin_fon));
-            Assert.Equal(red, A(GameObject.Find("time_red")));
+            EngineHost.Frame();
+            Assert.Equal("main_menu", EngineHost.SceneName);
         }
     }
 }

@@ -1,10 +1,9 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
-using System.Runtime.CompilerServices;
 using UnityEngine;
 using Xunit;
+using static Game.Tests.InProcess;
 
 namespace Game.Tests
 {
@@ -15,43 +14,20 @@ namespace Game.Tests
     {
         const float Frame = 1f / 60f;
 
-        // Returns the time the movie starts (VideoClass.Start runs on the frame after the load).
-        static float EnterVideo([CallerFilePath] string src = "")
+        // Enters the video as the larger program would; returns the time the movie starts (VideoClass.Start runs
+        // on the frame after the load).
+        static float EnterVideo()
         {
-            string save = Path.Combine(Path.GetTempPath(), "h20-save-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(save);
-            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", save);
-            EngineHost.Reset();
-            EngineHost.SetDataRoot(Path.GetFullPath(Path.Combine(Path.GetDirectoryName(src), "..", "..")));
-            Scenes.Register();
-            EngineHost.Start("splash_screen");
-            RunUntil(() => EngineHost.SceneName == "main_menu", 20f);
-            EngineHost.RunSeconds(2f);
-            ManagerGlobaLFunc.Instance.OpenPlayer("Anna");
+            Boot("Anna");
             ManagerGlobaLFunc.Instance.ExitCurrentSceneAndLoadNext("video", false, true);
             RunUntil(() => EngineHost.SceneName == "video", 5f);
             return Time.time + Frame;
         }
 
-        static void RunUntil(Func<bool> done, float seconds)
-        {
-            for (int i = 0; i < seconds * 60f && !done(); i++) EngineHost.Frame();
-            Assert.True(done(), "not reached in " + seconds + " s");
-        }
-
-        static bool Shows(string name) { return EngineHost.Look().Any(l => l == name || l.StartsWith(name + " [")); }
-
         static string Text(string name)
         {
             string line = EngineHost.Look().FirstOrDefault(l => l.StartsWith(name + " [text \""));
             return line == null ? null : line.Substring(name.Length + 8, line.Length - name.Length - 10);
-        }
-
-        static void ClickSkip()
-        {
-            Assert.True(EngineHost.MoveMouseTo(GameObject.Find("Btn_skip_video")));
-            EngineHost.Frame();
-            EngineHost.Click(0);
         }
 
         [Fact]
@@ -89,11 +65,11 @@ namespace Game.Tests
             GameObject quad = GameObject.Find("VideoQuadScr");
             EngineHost.RunSeconds(2f);
             float fullHeight = quad.transform.localScale.y;
-            ClickSkip();                                        // at 2 s the button is inactive
+            Click("Btn_skip_video");     // at 2 s the button is inactive
             EngineHost.RunSeconds(0.5f);
             Assert.True(Shows("VideoQuadScr") && !Shows("FadeVideo"));
             RunUntil(() => Time.time - t0 > 3.1f, 2f);
-            ClickSkip();                                        // usable from 3 s: the close begins
+            Click("Btn_skip_video");     // usable from 3 s: the close begins
             Assert.True(Shows("FadeVideo") && quad.transform.localScale.y < fullHeight);
             RunUntil(() => EngineHost.SceneName != "video", 1f);
             Assert.InRange(Time.time - t0, 3.1f, 4f);
