@@ -123,19 +123,19 @@ namespace Game.Tests
             EngineHost.RunSeconds(1);
         }
 
-        static void ClickAt(float x, float y, int settle = 10)
+        static void ClickAt(float x, float y)
         {
             EngineHost.MoveMouseToWorld(new Vector3(x, y, 0f));
             EngineHost.Frame();
             EngineHost.Click(0);
-            EngineHost.RunFrames(settle);
+            EngineHost.RunFrames(10);
         }
 
-        // As a player: takes a tray piece (the smallest; the sizes of figura_01..10) and moves it over the board's empty cells that
-        // have an empty neighbour; where the lit preview covers the whole piece, drops it there; else turns it
-        // (a press off the board) and looks again; a piece that fits nowhere goes to the bin.
         static int Shape(GameObject piece) { return int.Parse(piece.GetComponent<SpriteRenderer>().sprite.name.Substring(7)) - 1; }
 
+        // As a player: takes the smallest tray piece (cells of figura_01..10: 4434234444) and moves it over the
+        // board's empty cells that have an empty neighbour; where the lit preview covers the whole piece, drops
+        // it there; else turns it (a press off the board) and looks again; one that fits nowhere goes to the bin.
         static void PlayToTheEnd()
         {
             var c = (sc01_control_class)Object.FindObjectsOfType(typeof(sc01_control_class))[0];
