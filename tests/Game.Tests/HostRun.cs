@@ -36,7 +36,7 @@ namespace Game.Tests
             var psi = new ProcessStartInfo("dotnet", "\"" + dll + "\"")
             {
                 RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true,
-                UseShellExecute = false, WorkingDirectory = AppContext.BaseDirectory
+                UseShellExecute = false, WorkingDirectory = InProcess.Root()
             };
             psi.Environment["XDG_CONFIG_HOME"] = Path.Combine(SaveRoot, "cfg");
             psi.Environment["HOME"] = SaveRoot;

@@ -30,7 +30,7 @@ namespace Game.Tests
         }
 
         // The repository root (its Assets folder is the engine's data path), from this file's place.
-        static string Root([CallerFilePath] string f = "") { return Path.GetFullPath(Path.Combine(Path.GetDirectoryName(f), "..", "..")); }
+        internal static string Root([CallerFilePath] string f = "") { return Path.GetFullPath(Path.Combine(Path.GetDirectoryName(f), "..", "..")); }
 
         public static void RunUntil(Func<bool> done, float seconds)
         {
