@@ -61,13 +61,14 @@ namespace Game.Tests
         public void MusicMovesToTheNextTrackWhenOneEnds()
         {
             Boot("Anna");
-            string first = Ch(0).clip.name;          // the main menu's music, bg01..bg05 in turn
+            string menu = Ch(0).clip.name;           // the main menu's music, bg01..bg05 in turn
+            InProcess.RunUntil(() => Ch(0).clip.name != menu, 60);
+            string first = Ch(0).clip.name;          // a track that starts now
             float length = UserDefinedClass.GetBgMusicLength(byte.Parse(first.Substring(2)));
-            EngineHost.RunSeconds(length - 3f);
+            EngineHost.RunSeconds(length - 1f);
             Assert.Equal(first, Ch(0).clip.name);
-            EngineHost.RunSeconds(1f);
             Assert.True(Ch(0).isPlaying);
-            EngineHost.RunSeconds(2.5f);
+            EngineHost.RunSeconds(1.5f);
             Assert.NotEqual(first, Ch(0).clip.name);
             Assert.True(Ch(0).isPlaying);
         }
