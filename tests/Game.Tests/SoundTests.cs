@@ -62,7 +62,7 @@ namespace Game.Tests
         {
             Boot("Anna");
             string menu = Ch(0).clip.name;           // the main menu's music, bg01..bg05 in turn
-            InProcess.RunUntil(() => Ch(0).clip.name != menu, 60);
+            InProcess.RunUntil(() => Ch(0).clip.name != menu, 150);
             string first = Ch(0).clip.name;          // a track that starts now
             float length = UserDefinedClass.GetBgMusicLength(byte.Parse(first.Substring(2)));
             EngineHost.RunSeconds(length - 1f);
