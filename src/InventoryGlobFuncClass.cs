@@ -12,8 +12,6 @@ public static class InventoryGlobFuncClass
 	// глубина иконок инвентаря, та же что в полете
 	const float DEF_z_inventory_obj = 19.0f;
 
-	private static ManagerGlobaLFunc PMClobalFunc;
-
 	public static List<GameObject> ListInventoryObj = new List<GameObject>();
 	private static List<GameObject> ListFlyingObj = new List<GameObject>();
 
@@ -34,8 +32,6 @@ public static class InventoryGlobFuncClass
 
 	public static void InitInventory(ManagerGlobaLFunc PMGlobalFunc)
 	{
-		PMClobalFunc = PMGlobalFunc;
-
 		ListInventoryObj = new List<GameObject>();
 		ListFlyingObj = new List<GameObject>();
 

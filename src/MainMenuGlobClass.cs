@@ -52,7 +52,6 @@ public static class MainMenuGlobClass
 	public static GameObject PObjwhite_decrement;
 	public static GameObject PObjblack_decrement;
 
-	public static GameObject PBtnMoreLessObj;
 	public static GameObject PBtnProfileObj;
 	public static GameObject PBtnOptionsObj;
 	public static GameObject PBtnDifficultObj;
@@ -146,8 +145,6 @@ public static class MainMenuGlobClass
 	/// </summary>
 	public static void SetReferenceBtnMoreLessObj(GameObject gObj)
 	{
-		PBtnMoreLessObj = gObj;
-
 		PBtnProfileObj = FindObjByType(typeof(btn_profile_control));
 		PBtnOptionsObj = FindObjByType(typeof(btn_options_control));
 		PBtnDifficultObj = FindObjByType(typeof(btn_difficult_control));

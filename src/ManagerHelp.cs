@@ -23,9 +23,6 @@ public class ManagerHelp
 		}
 	}
 
-	protected ManagerHelp()
-	{}
-
 	/// <summary>
 	/// Called on leaving a scene: a hint still showing is switched off.
 	/// </summary>

@@ -17,9 +17,6 @@ public static class ManagerRenderMenuClass
 	/// </summary>
 	public enum En_condition_enable
 	{
-		opened = 0,
-		gamed,
-		opened_or_gamed
 	};
 
 	public enum En_opening_type

@@ -4,17 +4,11 @@ using UnityEngine;
 /// button_chang_img_behav with a caption: a 3D text copied from the font template that
 /// MainMenuGlobClass holds, coloured per state.
 /// </summary>
-public class buttonfont_chang_img_behav : button_chang_img_behav, I3dScaleInitParam
+public class buttonfont_chang_img_behav : button_chang_img_behav
 {
 	private GameObject TitleTextObj = null;
 	// 0 - normal, 1 - hover, 2 - pressed, 3 - inactive
 	private Color[] BufTextColors = new Color[4];
-	private Vector3 initial_position;
-
-	void Awake()
-	{
-		initial_position = transform.position;
-	}
 
 	/// <summary>
 	/// Called again, it re-dresses the same button and keeps the same caption object.
@@ -87,14 +81,5 @@ public class buttonfont_chang_img_behav : button_chang_img_behav, I3dScaleInitPa
 	{
 		if (TitleTextObj != null)
 			TitleTextObj.GetComponent<TextMesh>().color = BufTextColors[state];
-	}
-
-	/// <summary>
-	/// As the other submenu items: back to the scene position plus the menu's correction.
-	/// </summary>
-	public void SetInitialParameters(Vector3 CorrectV3)
-	{
-		transform.position = CorrectV3 + initial_position;
-		transform.localScale = Vector3.one;
 	}
 }

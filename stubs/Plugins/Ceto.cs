@@ -2,8 +2,8 @@
 // (nothing in the game calls them).
 namespace Ceto
 {
-    public enum REFRACTION_RESOLUTION { FULL, HALF, QUARTER }
-    public enum SPECTRUM_TYPE { UNIFIED, PHILLIPS, CUSTOM }
+    public enum REFRACTION_RESOLUTION { }
+    public enum SPECTRUM_TYPE { }
 
     // The ocean's data kept per camera.
     public class CameraData { }

@@ -11,7 +11,6 @@ namespace UnityEngine
     {
         private readonly byte[] m_Bytes;
         internal TextAsset(byte[] bytes) { m_Bytes = bytes; }
-        public byte[] bytes { get { return m_Bytes; } }
         // Decoded as the engine does: UTF-8 unless a byte-order mark says otherwise; the mark is not part of the text.
         public string text { get { using (StreamReader r = new StreamReader(new MemoryStream(m_Bytes), Encoding.UTF8, true)) return r.ReadToEnd(); } }
         public override string ToString() { return text; }
@@ -76,8 +75,6 @@ namespace UnityEngine
     public class Material : Object
     {
         internal Material() { shader = Shader.Find("Standard"); name = "Default-Material"; }
-        public Material(Shader shader) { this.shader = shader; name = ""; }
-        public Material(Material source) { shader = source.shader; color = source.color; mainTexture = source.mainTexture; name = source.name; }
         public Shader shader { get; set; }
         public Color color { get; set; } = Color.white;
         public Texture mainTexture { get; set; }
@@ -85,7 +82,6 @@ namespace UnityEngine
 
     public class Font : Object
     {
-        public Font() { }
         public Font(string name) { this.name = name; }
     }
 
@@ -95,7 +91,7 @@ namespace UnityEngine
         public float length { get; private set; }
     }
 
-    // A video of a fixed length: plays from Play until its length has passed (unless loop); Pause keeps the position, Stop rewinds.
+    // A video of a fixed length: plays from Play until its length has passed (unless loop); Stop rewinds.
     public class MovieTexture : Texture
     {
         internal Playback m_Playback;
@@ -107,10 +103,8 @@ namespace UnityEngine
         public float duration { get; private set; }
         public AudioClip audioClip { get; private set; }
         public bool loop { get; set; }
-        public bool isReadyToPlay { get { return true; } }
         public bool isPlaying { get { return m_Playback.IsRunning(duration, loop); } }
         public void Play() { m_Playback.Play(); }
-        public void Pause() { m_Playback.Pause(duration, loop); }
         public void Stop() { m_Playback.Stop(); }
     }
 
@@ -129,13 +123,7 @@ namespace UnityEngine
             if (!m_Paused) m_Offset = 0f;
             m_Running = true; m_Paused = false; m_StartedAt = Time.time;
         }
-        public void Pause(float length, bool loop)
-        {
-            if (!IsRunning(length, loop)) return;
-            m_Offset = Elapsed; m_Running = false; m_Paused = true;
-        }
         public void Stop() { m_Running = false; m_Paused = false; m_Offset = 0f; }
-        public void Seek(float t) { m_Offset = t; m_StartedAt = Time.time; }
         // Fast-forwarded by t seconds (from the start when restart), then paused.
         public void Simulate(float t, bool restart) { m_Offset = restart ? t : Elapsed + t; m_Running = false; m_Paused = true; }
     }

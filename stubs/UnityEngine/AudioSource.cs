@@ -1,5 +1,5 @@
 // Stand-in for the 2D engine's API (not the engine): AudioSource. Nothing is heard: a clip plays from Play until
-// its length (over pitch) has passed, unless it loops; Pause keeps the position, Stop rewinds.
+// its length (over pitch) has passed, unless it loops; Stop rewinds.
 namespace UnityEngine
 {
     public class AudioSource : Behaviour
@@ -11,27 +11,12 @@ namespace UnityEngine
         public float volume { get; set; } = 1f;
         public float pitch { get; set; } = 1f;
         public bool loop { get; set; }
-        public bool mute { get; set; }
 
         private float length { get { return clip == null ? 0f : clip.length / pitch; } }
 
         public bool isPlaying { get { return m_Playback.IsRunning(length, loop) || Time.time < m_OneShotEnd; } }
 
-        // Position in the clip, in seconds.
-        public float time
-        {
-            get
-            {
-                if (clip == null) return 0f;
-                float t = m_Playback.Elapsed * pitch;
-                return loop && clip.length > 0f ? t % clip.length : Mathf.Min(t, clip.length);
-            }
-            set { m_Playback.Seek(value / pitch); }
-        }
-
         public void Play() { if (clip != null) m_Playback.Play(); }
-        public void Pause() { m_Playback.Pause(length, loop); }
-        public void UnPause() { if (m_Playback.Paused) m_Playback.Play(); }
         public void Stop() { m_Playback.Stop(); m_OneShotEnd = float.NegativeInfinity; }
         public void PlayOneShot(AudioClip clip) { PlayOneShot(clip, 1f); }
         public void PlayOneShot(AudioClip clip, float volumeScale) { m_OneShotEnd = Mathf.Max(m_OneShotEnd, Time.time + clip.length / pitch); }

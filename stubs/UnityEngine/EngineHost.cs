@@ -21,8 +21,6 @@ namespace UnityEngine
             Engine.LoadScene(sceneName);
             if (Engine.pendingScene != null) Engine.LoadPendingScene(true);
         }
-        // Runs code that makes objects as a scene builder does: their Awake comes after it returns.
-        public static void Build(Action builder) { Engine.Build(builder); }
         // Makes a hierarchy a prefab: an asset outside the scene (not found, not updated, kept on loads), to Instantiate.
         public static GameObject AsPrefab(GameObject root)
         {
@@ -39,9 +37,6 @@ namespace UnityEngine
         public static string SceneName { get { return SceneManager.GetActiveScene().name; } }
 
         public static void SetDataRoot(string folder) { Application.dataRoot = folder; }
-        public static void SetPersistentDataPath(string folder) { Application.persistentPath = folder; }
-        public static void SetSystemLanguage(SystemLanguage language) { Application.language = language; }
-        public static void SetScreen(int width, int height) { Screen.w = width; Screen.h = height; }
 
         // Clears the engine's state between in-process runs: objects, time, input, scene; the registered
         // builders and the folders set stay.
@@ -88,7 +83,6 @@ namespace UnityEngine
         public static void KeyUp(KeyCode key) { Input.queue.Add(new Input.Event { key = key, down = false }); }
         // Down on one frame, up on the next.
         public static void PressKey(KeyCode key) { KeyDown(key); Frame(); KeyUp(key); Frame(); }
-        public static void PressKey(string name) { PressKey((KeyCode)Enum.Parse(typeof(KeyCode), name, true)); }
         public static void TypeText(string text) { Input.queue.Add(new Input.Event { text = text }); }
 
         // ---- what the cameras show ----

@@ -3,20 +3,17 @@ using System;
 
 namespace UnityEngine
 {
-    public enum PrimitiveType { Sphere, Capsule, Cylinder, Cube, Plane, Quad }
-    public enum CameraClearFlags { Skybox = 1, Color = 2, SolidColor = 2, Depth = 3, Nothing = 4 }
-    public enum LightType { Spot, Directional, Point, Area }
-    public enum RenderMode { ScreenSpaceOverlay, ScreenSpaceCamera, WorldSpace }
-    public enum TextureFormat { Alpha8 = 1, ARGB4444 = 2, RGB24 = 3, RGBA32 = 4, ARGB32 = 5 }
-    public enum FontStyle { Normal, Bold, Italic, BoldAndItalic }
-    public enum TextAnchor { UpperLeft, UpperCenter, UpperRight, MiddleLeft, MiddleCenter, MiddleRight, LowerLeft, LowerCenter, LowerRight }
-    public enum TextAlignment { Left, Center, Right }
+    public enum PrimitiveType { Plane, Quad }
+    public enum CameraClearFlags { Skybox = 1, SolidColor = 2, Depth = 3 }
+    public enum LightType { Directional, Point }
+    public enum RenderMode { ScreenSpaceOverlay, ScreenSpaceCamera }
+    public enum TextureFormat { ARGB32 = 5 }
+    public enum FontStyle { Normal, Bold, BoldAndItalic }
+    public enum TextAnchor { UpperLeft, MiddleLeft, MiddleCenter }
     public enum SendMessageOptions { RequireReceiver, DontRequireReceiver }
-    public enum ForceMode2D { Force, Impulse }
     public enum RuntimePlatform
     {
-        OSXEditor = 0, OSXPlayer = 1, WindowsPlayer = 2, WindowsEditor = 7, IPhonePlayer = 8,
-        Android = 11, LinuxPlayer = 13, LinuxEditor = 16
+        OSXEditor = 0, OSXPlayer = 1, WindowsPlayer = 2, WindowsEditor = 7, IPhonePlayer = 8
     }
     public enum SystemLanguage
     {
@@ -34,8 +31,6 @@ namespace UnityEngine
     {
         public int width;
         public int height;
-        public int refreshRate;
-        public override string ToString() { return width + " x " + height + " @ " + refreshRate + "Hz"; }
     }
 
     public static class QualitySettings

@@ -29,7 +29,6 @@ namespace UnityEngine
             set { if (value < 0 || value > 31) Debug.LogError("A game object can only be in one layer. The layer needs to be in the range [0...31]"); else layerField = value; }
         }
         public Transform transform { get { return tr; } }
-        public GameObject gameObject { get { return this; } }
         public bool activeSelf { get { return activeSelfField; } }
         public bool activeInHierarchy
         {
@@ -100,7 +99,6 @@ namespace UnityEngine
         }
 
         public void SendMessage(string methodName) { SendMessage(methodName, null, SendMessageOptions.RequireReceiver); }
-        public void SendMessage(string methodName, object value) { SendMessage(methodName, value, SendMessageOptions.RequireReceiver); }
         // Reaches every script on an active object, private methods too, as the engine's messages do.
         public void SendMessage(string methodName, object value, SendMessageOptions options)
         {

@@ -32,7 +32,6 @@ namespace UnityEngine
         {
             Engine.invokes.Add(new Engine.Invocation { owner = this, methodName = methodName, due = Time.timeAsDouble + time });
         }
-        public void CancelInvoke() { Engine.invokes.ForEach(i => { if (i.owner == this) i.cancelled = true; }); }
         public void CancelInvoke(string methodName) { Engine.invokes.ForEach(i => { if (i.owner == this && i.methodName == methodName) i.cancelled = true; }); }
     }
 

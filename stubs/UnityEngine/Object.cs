@@ -27,7 +27,6 @@ namespace UnityEngine
             return an || bn ? an && bn : ReferenceEquals(a, b);
         }
         public static bool operator !=(Object a, Object b) { return !(a == b); }
-        public static implicit operator bool(Object o) { return !IsNull(o); }
 
         // A GameObject or component goes at the end of the frame; assets (sprites, clips...) are left alone.
         public static void Destroy(Object obj) { Engine.Destroy(obj, false); }
@@ -55,7 +54,6 @@ namespace UnityEngine
             return (Object[])arr;
         }
 
-        public static Object Instantiate(Object original) { return Clone(original, null); }
         public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) { return Clone(original, t => { t.position = position; t.rotation = rotation; }); }
         public static T Instantiate<T>(T original) where T : Object { return (T)Clone(original, null); }
 

@@ -1,6 +1,6 @@
 // Stand-in for the 2D engine's API (not the engine): ParticleSystem. No particles are drawn: the system plays for
 // its duration from Play (or, with playOnAwake, from when its object is first active) and then stops, unless
-// it loops. Play, Stop, Pause, Clear and Simulate reach the child systems too when withChildren.
+// it loops. Play, Stop, Clear and Simulate reach the child systems too when withChildren.
 using System;
 
 namespace UnityEngine
@@ -15,11 +15,9 @@ namespace UnityEngine
         private bool m_HasParticles;
 
         public bool isPlaying { get { return m_Playback.IsRunning(duration, loop); } }
-        public bool isPaused { get { return m_Playback.Paused; } }
 
         public void Play(bool withChildren = true) { Each(withChildren, ps => { ps.m_Playback.Play(); ps.m_HasParticles = true; }); }
         public void Stop(bool withChildren = true) { Each(withChildren, ps => ps.m_Playback.Stop()); }
-        public void Pause(bool withChildren = true) { Each(withChildren, ps => ps.m_Playback.Pause(ps.duration, ps.loop)); }
         public void Clear(bool withChildren = true) { Each(withChildren, ps => ps.m_HasParticles = false); }
         public void Simulate(float t, bool withChildren = true, bool restart = true)
         {

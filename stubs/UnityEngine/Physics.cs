@@ -102,25 +102,21 @@ namespace UnityEngine
     public struct RaycastHit2D
     {
         public Collider2D collider { get; internal set; }
-        public Vector2 point { get; internal set; }
-        public float distance { get; internal set; }
         public Transform transform { get { return collider != null ? collider.transform : null; } }
-        public Rigidbody2D rigidbody { get { return collider != null ? collider.attachedRigidbody : null; } }
-        public static implicit operator bool(RaycastHit2D hit) { return hit.collider != null; }
     }
 
     public static class Physics2D
     {
         public static RaycastHit2D GetRayIntersection(Ray ray, float distance, int layerMask)
         {
-            Collider2D best = null; float bestT = float.MaxValue; Vector3 bestP = Vector3.zero;
+            Collider2D best = null; float bestT = float.MaxValue;
             foreach (Collider2D c in Live<Collider2D>())
             {
                 if ((layerMask & (1 << c.gameObject.layer)) == 0) continue;
                 float t; Vector3 p;
-                if (RayHit(c, ray, out t, out p) && t <= distance && t < bestT) { best = c; bestT = t; bestP = p; }
+                if (RayHit(c, ray, out t, out p) && t <= distance && t < bestT) { best = c; bestT = t; }
             }
-            return new RaycastHit2D { collider = best, distance = best == null ? 0f : bestT, point = new Vector2(bestP.x, bestP.y) };
+            return new RaycastHit2D { collider = best };
         }
 
         // A 2D shape lies in the plane z = its transform's z.

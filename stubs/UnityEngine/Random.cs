@@ -1,5 +1,5 @@
 // Stand-in for the 2D engine's API (not the engine): Random, a seedable xorshift128 generator.
-// Seeded from the clock at start, as the engine is; InitState(seed) (or setting seed) makes a run repeat exactly.
+// Seeded from the clock at start, as the engine is; InitState(seed) makes a run repeat exactly.
 using System;
 
 namespace UnityEngine
@@ -7,20 +7,16 @@ namespace UnityEngine
     public static class Random
     {
         static uint s0, s1, s2, s3;
-        static int m_Seed;
 
         static Random() { InitState(Environment.TickCount); }
 
         public static void InitState(int seed)
         {
-            m_Seed = seed;
             s0 = (uint)seed;
             s1 = s0 * 1812433253u + 1u;
             s2 = s1 * 1812433253u + 1u;
             s3 = s2 * 1812433253u + 1u;
         }
-
-        public static int seed { get { return m_Seed; } set { InitState(value); } }
 
         static uint Next()
         {

@@ -10,7 +10,7 @@ namespace UnityEngine
         Material mat;
         public bool enabled = true;
 
-        public Material material { get { return mat ?? (mat = new Material()); } set { mat = value; } }
+        public Material material { get { return mat ?? (mat = new Material()); } }
 
         // The renderer's box in its own transform's space; false when it shows nothing.
         internal virtual bool LocalBox(out Vector3 center, out Vector3 size) { center = size = Vector3.zero; return false; }

@@ -23,7 +23,6 @@ namespace UnityEngine
         static readonly Dictionary<string, WeakReference<Object>> s_Cache = new Dictionary<string, WeakReference<Object>>();
 
         public static T Load<T>(string path) where T : Object { return Load(path, typeof(T)) as T; }
-        public static Object Load(string path) { return Load(path, typeof(Object)); }
 
         public static Object Load(string path, Type systemTypeInstance)
         {

@@ -61,7 +61,7 @@ namespace UnityEngine
         internal static void Reset() { w = 1366; h = 768; fullScreen = true; }
     }
 
-    public enum CursorMode { Auto = 0, ForceSoftware = 1 }
+    public enum CursorMode { Auto = 0 }
 
     public static class Cursor
     {

@@ -28,7 +28,7 @@ namespace UnityEngine
             get { return parentField == null ? localRotationField : parentField.rotation * localRotationField; }
             set { localRotationField = parentField == null ? value : Quaternion.Inverse(parentField.rotation) * value; }
         }
-        public Vector3 eulerAngles { get { return rotation.eulerAngles; } set { rotation = Quaternion.Euler(value); } }
+        public Vector3 eulerAngles { get { return rotation.eulerAngles; } }
         public Vector3 lossyScale { get { return parentField == null ? localScaleField : Vector3.Scale(parentField.lossyScale, localScaleField); } }
 
         public Vector3 TransformPoint(Vector3 p)
@@ -68,12 +68,6 @@ namespace UnityEngine
             bool nowActive = go.activeInHierarchy;
             if (!wasActive && nowActive) Engine.AwakeTree(go);
             else if (wasActive && !nowActive) Engine.Deactivated(go);
-        }
-
-        public Transform Find(string n)
-        {
-            foreach (Transform c in children) if (c.go.name == n) return c;
-            return null;
         }
     }
 }

@@ -3,7 +3,7 @@ namespace UnityEngine.UI
 {
     public class CanvasScaler : MonoBehaviour
     {
-        public enum ScaleMode { ConstantPixelSize, ScaleWithScreenSize, ConstantPhysicalSize }
+        public enum ScaleMode { ConstantPixelSize, ScaleWithScreenSize }
         public ScaleMode uiScaleMode { get; set; } = ScaleMode.ConstantPixelSize;
         public float scaleFactor { get; set; } = 1f;
         public float referencePixelsPerUnit { get; set; } = 100f;
@@ -34,16 +34,7 @@ namespace UnityEngine.EventSystems
 
 namespace UnityEngine.Rendering
 {
-    public enum CameraEvent
-    {
-        BeforeDepthTexture, AfterDepthTexture, BeforeDepthNormalsTexture, AfterDepthNormalsTexture, BeforeGBuffer,
-        AfterGBuffer, BeforeLighting, AfterLighting, BeforeFinalPass, AfterFinalPass, BeforeForwardOpaque,
-        AfterForwardOpaque, BeforeImageEffectsOpaque, AfterImageEffectsOpaque, BeforeSkybox, AfterSkybox,
-        BeforeForwardAlpha, AfterForwardAlpha, BeforeImageEffects, AfterImageEffects, AfterEverything
-    }
+    public enum CameraEvent { }
 
-    public class CommandBuffer
-    {
-        public string name { get; set; }
-    }
+    public class CommandBuffer { }
 }

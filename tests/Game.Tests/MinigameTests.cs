@@ -159,7 +159,7 @@ namespace Game.Tests
             public Session()
             {
                 var psi = new ProcessStartInfo("dotnet", "\"" + Path.Combine(AppContext.BaseDirectory, "Host.dll") + "\"")
-                { RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true, UseShellExecute = false, WorkingDirectory = AppContext.BaseDirectory };
+                { RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true, UseShellExecute = false, WorkingDirectory = InProcess.Root() };
                 psi.Environment["XDG_CONFIG_HOME"] = Path.Combine(Save.SaveRoot, "cfg");   // as HostRun.Run
                 psi.Environment["HOME"] = Save.SaveRoot;
                 p = Process.Start(psi);
