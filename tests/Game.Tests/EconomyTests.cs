@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Runtime.CompilerServices;
 using UnityEngine;
 using Xunit;
 
@@ -14,17 +13,7 @@ namespace Game.Tests
     // click with the mouse.
     public class EconomyTests
     {
-        static void Start([CallerFilePath] string src = "")
-        {
-            EngineHost.SetDataRoot(Path.GetFullPath(Path.Combine(Path.GetDirectoryName(src), "..", "..")));
-            InProcess.Boot();
-            EngineHost.TypeText("Anna");
-            EngineHost.RunFrames(10);
-            InProcess.Click("btn_ok_enter_player_name");
-            EngineHost.RunSeconds(1);
-            InProcess.Click("btn_normal_mode_mm_diffclt");
-            EngineHost.RunSeconds(1);
-        }
+        static void Start() { InProcess.BootNewPlayer(); }
 
         static void Offer(int stake)
         {

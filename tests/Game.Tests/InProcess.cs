@@ -29,6 +29,19 @@ namespace Game.Tests
             if (player != null) { ManagerGlobaLFunc.Instance.OpenPlayer(player); EngineHost.RunSeconds(1); }
         }
 
+        // From the start to the main menu, a player made there as a player does: a name typed into
+        // the name window, then a difficulty chosen.
+        public static void BootNewPlayer()
+        {
+            Boot();
+            EngineHost.TypeText("Anna");
+            EngineHost.RunFrames(10);
+            Click("btn_ok_enter_player_name");
+            EngineHost.RunSeconds(1);
+            Click("btn_normal_mode_mm_diffclt");
+            EngineHost.RunSeconds(1);
+        }
+
         // The repository root (its Assets folder is the engine's data path), from this file's place.
         internal static string Root([CallerFilePath] string f = "") { return Path.GetFullPath(Path.Combine(Path.GetDirectoryName(f), "..", "..")); }
 

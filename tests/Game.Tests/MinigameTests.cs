@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Runtime.CompilerServices;
 using System.Text;
 using UnityEngine;
 using Xunit;
@@ -308,18 +307,9 @@ namespace Game.Tests
 
         // ---- the rules, in process: level 1 entered from the main menu (help already seen), the board set by hand ----
 
-        static sc01_control_class EnterLevel1([CallerFilePath] string src = "")
+        static sc01_control_class EnterLevel1()
         {
-            string save = Path.Combine(Path.GetTempPath(), "h19-save-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(save);
-            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", save);
-            EngineHost.Reset();
-            EngineHost.SetDataRoot(Path.GetFullPath(Path.Combine(Path.GetDirectoryName(src), "..", "..")));
-            Scenes.Register();
-            EngineHost.Start("splash_screen");
-            for (int i = 0; i < 1200 && EngineHost.SceneName != "main_menu"; i++) EngineHost.Frame();
-            EngineHost.RunSeconds(2f);
-            ManagerGlobaLFunc.Instance.OpenPlayer("Anna");
+            InProcess.Boot("Anna");
             ManagerGlobaLFunc.PStrCurThrowScenes.pokazali_help = 1;
             ManagerGlobaLFunc.Instance.ExitCurrentSceneAndLoadNext("scene01", false, true);
             EngineHost.RunSeconds(10f);

@@ -1,6 +1,5 @@
 using System.IO;
 using System.Linq;
-using System.Runtime.CompilerServices;
 using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
@@ -111,17 +110,7 @@ namespace Game.Tests
             InProcess.RunUntil(() => EngineHost.SceneName == "main_menu", 5);
         }
 
-        static void Boot([CallerFilePath] string src = "")
-        {
-            EngineHost.SetDataRoot(Path.GetFullPath(Path.Combine(Path.GetDirectoryName(src), "..", "..")));
-            InProcess.Boot();
-            EngineHost.TypeText("Anna");
-            EngineHost.RunFrames(10);
-            InProcess.Click("btn_ok_enter_player_name");
-            EngineHost.RunSeconds(1);
-            InProcess.Click("btn_normal_mode_mm_diffclt");
-            EngineHost.RunSeconds(1);
-        }
+        static void Boot() { InProcess.BootNewPlayer(); }
 
         static void ClickAt(float x, float y)
         {
