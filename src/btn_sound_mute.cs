@@ -51,10 +51,11 @@ public class btn_sound_mute : MonoBehaviour, I3dScaleInitParam
 		float volume;
 		if (MainMenuGlobClass.GetSliderClick(PSliderObj, out volume))
 		{
-			// OpenPlayer sets the effect volume from ambientVolume last, so both hold the value.
+			// the sounds are effects and ambience alike, as the mute above
 			ManagerGlobaLFunc.PStrCurThrowScenes.soundVolume = volume;
 			ManagerGlobaLFunc.PStrCurThrowScenes.ambientVolume = volume;
 			ManagerSound.SetVolumeEffectSounds(volume);
+			ManagerSound.SetVolumeLoopSounds(volume);
 			MainMenuGlobClass.SetSliderPointer(PSliderObj, PPointerObj, volume);
 		}
 	}
