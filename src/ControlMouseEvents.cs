@@ -222,11 +222,13 @@ public static class ControlMouseEvents
 			break;
 			case En_typeLockMouse.all_but_opt_menu:
 			if(!GetLockUpperOrEqualPriority(typeLock))
+			{
 			FullLockTrigger.layer=LayerMask.NameToLayer("Interface");
 			// смещаем FullLockTrigger под 1-й объект после оптменю
 			fltPos = FullLockTrigger.transform.position;
 			fltPos.z=30f;
 			FullLockTrigger.transform.position = fltPos;
+			}
 			
 			FullLockTrigger.SetActive(true);
 			BufLockCount[(int)En_typeLockMouse.all_but_opt_menu]++;
