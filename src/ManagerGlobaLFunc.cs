@@ -512,6 +512,7 @@ public class ManagerGlobaLFunc
 					{
 						V3Pos = ManagerHog.initial_position_Gate1;
 						V3Pos.y -= ManagerHog.openGateDistance;
+						Obj.transform.position = V3Pos;
 
 						F_isGoal = true;
 					}
@@ -522,6 +523,7 @@ public class ManagerGlobaLFunc
 					{
 						V3Pos = ManagerHog.initial_position_Gate2;
 						V3Pos.y -= ManagerHog.openGateDistance;
+						Obj.transform.position = V3Pos;
 
 						F_isGoal = true;
 					}
@@ -532,6 +534,7 @@ public class ManagerGlobaLFunc
 					{
 						V3Pos = ManagerHog.initial_position_Gate3;
 						V3Pos.y -= ManagerHog.openGateDistance;
+						Obj.transform.position = V3Pos;
 						
 						F_isGoal = true;
 					}
@@ -1164,9 +1167,9 @@ public class ManagerGlobaLFunc
 								TxtMes.text = strText + " " + arWords[nPos];
 							}
 							
-							// A single word wider than max_XSize can never fit an empty line, so
-							// the loop would keep making new lines for it without end.
-							if(gObjTmp.GetComponent<MeshRenderer>().bounds.size.x <= max_XSize)
+							// A single word wider than max_XSize is still placed alone on an
+							// empty line, so the loop always moves on.
+							if(gObjTmp.GetComponent<MeshRenderer>().bounds.size.x <= max_XSize || string.IsNullOrEmpty(strText))
 							{
 								if(string.IsNullOrEmpty(strText))
 								{
