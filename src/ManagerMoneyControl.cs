@@ -126,6 +126,7 @@ public static class ManagerMoneyControl
 			CurrentSourceToObj = ToObj;
 			CurrentSourceToTextMesh = ToObj.GetComponent<TextMesh>();
 			ValueMoneyVisibleTo = int.Parse(CurrentSourceToTextMesh.text);
+			typeMoneyTo = En_SourceMoneyFlow.null_source;
 		}
 		else if (toType == En_SourceMoneyFlow.total)
 		{
@@ -195,6 +196,8 @@ public static class ManagerMoneyControl
 			// Taking the doubled win leaves the double scene for the stored return scene.
 			PMClobalFunc.ExitCurrentSceneAndLoadNext(ManagerGlobaLFunc.PStructSave_double.returnSceneNameAfterDouble, false, true);
 		}
+		else
+			ControlMouseEvents.UnLockMouseEvent(ControlMouseEvents.En_typeLockMouse.full, null);
 		
 		// Assumes FlowMoney already ran with a nonzero amount, since both objects need an Animator
 		// here.
