@@ -227,7 +227,15 @@ public static class ManagerVideo{	// *** 181014 каждый объект гуй
 		foreach (KeyValuePair<string, GameObject[]> my_obj_buff in DictBufVideoObjs) {
 			ObjsVideoBuff = my_obj_buff.Value;
 			if (ObjsVideoBuff != null){
-				((MovieTexture)ObjsVideoBuff[1].GetComponent<UnityEngine.UI.RawImage>().texture).Stop();
+				UnityEngine.UI.RawImage raw_image_all = ObjsVideoBuff[1].GetComponent<UnityEngine.UI.RawImage>();
+				if (raw_image_all != null){
+					((MovieTexture)raw_image_all.texture).Stop();
+				}else{
+					Renderer renderer_all = ObjsVideoBuff[0].GetComponent<Renderer>();
+					if (renderer_all != null){
+						((MovieTexture)renderer_all.material.mainTexture).Stop();
+					}
+				}
 				MonoBehaviour.Destroy(ObjsVideoBuff[1]);
 				MonoBehaviour.Destroy(ObjsVideoBuff[0]);
 			}
@@ -536,7 +544,15 @@ public static class ManagerVideo{	// *** 181014 каждый объект гуй
 				if (ObjsVideo != null){
 					ObjsVideoBuff = ObjsVideo[0];
 					Go_second = ObjsVideo[1];
-					((MovieTexture)ObjsVideoBuff.GetComponent<Renderer>().material.mainTexture).Stop();
+					Renderer renderer_all = ObjsVideoBuff.GetComponent<Renderer>();
+					if (renderer_all != null){
+						((MovieTexture)renderer_all.material.mainTexture).Stop();
+					}else{
+						UnityEngine.UI.RawImage raw_image_all = Go_second.GetComponent<UnityEngine.UI.RawImage>();
+						if (raw_image_all != null){
+							((MovieTexture)raw_image_all.texture).Stop();
+						}
+					}
 					
 					MonoBehaviour.Destroy(ObjsVideoBuff);
 					MonoBehaviour.Destroy(Go_second);
