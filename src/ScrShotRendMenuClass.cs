@@ -85,7 +85,8 @@ public class ScrShotRendMenuClass : MonoBehaviour
 				
                 this.gameObject.transform.position = CurPos_v3;
 				
-                // The flag is never cleared, so this callback fires again on every later frame.
+                // The flag is cleared, so this callback fires once per slide.
+                b_opening_horiz_bands = false;
                 ManagerRenderMenuClass.CallOnEndMoveHorizBand();
             }
         }
