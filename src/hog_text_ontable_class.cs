@@ -123,10 +123,10 @@ public class hog_text_ontable_class: MonoBehaviour {
 						
 						//ScaleMesh
 						crossMeshRend=gameObject.GetComponent<MeshRenderer>();
-						// Dividing by the text's own localScale makes the cross line end up the
-						// same world size as the text mesh.
-						xscale=crossMeshRend.bounds.size.x/compCrossSpriteRend.bounds.size.x/transform.localScale.x;
-						yscale=crossMeshRend.bounds.size.y/compCrossSpriteRend.bounds.size.y/transform.localScale.y;
+						// Scaling the cross line's own localScale by the bounds ratio makes it end up
+						// the same world size as the text mesh.
+						xscale=crossMeshRend.bounds.size.x/compCrossSpriteRend.bounds.size.x*crossingObject.transform.localScale.x;
+						yscale=crossMeshRend.bounds.size.y/compCrossSpriteRend.bounds.size.y*crossingObject.transform.localScale.y;
 						newPos=crossingObject.transform.localScale;
 						newPos.x=xscale;
 						newPos.y=yscale;
