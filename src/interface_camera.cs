@@ -39,6 +39,18 @@ public class interface_camera : MonoBehaviour {
 		}
 		DictScrToTexture.Add( Mesh3dObj, scrArea );
 	}
+
+	void OnPostRender()
+	{
+		if(DictScrToTexture.Count == 0)
+			return;
+		List<KeyValuePair<GameObject, Rect>> pending = DictScrToTexture.ToList();
+		DictScrToTexture.Clear();
+		foreach(KeyValuePair<GameObject, Rect> pair in pending)
+		{
+			ScreenAreaToTextureProcess( pair.Key, pair.Value );
+		}
+	}
 	
 	/// <summary>
 	/// Anti-aliasing is switched off for the read and restored afterwards, so the capture is taken
