@@ -269,8 +269,8 @@ public class sc01_analiz_class : MonoBehaviour {
 					// coloured are skipped through Buf_Pomechen.
 					begin_index = Buf_Equal[0] + 1;
 					flag = 1;
-					// flag stops the loop so k stays below 192. That keeps the colour-advance
-					// branch below from running in the same call as a scheduled rescan.
+					// flag stops the loop and is also checked by the branch below. That keeps the
+					// colour-advance branch below from running in the same call as a scheduled rescan.
 					Invoke("sc01_poisk_odinakovih", 0.5f);
 				}
 			}
@@ -278,7 +278,7 @@ public class sc01_analiz_class : MonoBehaviour {
 		
 		// Only reached when the scan ran to the end without scoring a group, which means the
 		// current colour is exhausted.
-		if( k>=192 )
+		if( k>=192 && flag==0 )
 		{
 			if( color_count != 5 )
 			{

@@ -11,7 +11,7 @@ namespace Game.Tests
         static float A(GameObject g) { return g.GetComponent<SpriteRenderer>().color.a; }
 
         // Level 1 of the minigame for a player who has seen its help (so the timer starts at once).
-        static sc01_control_class EnterMinigame()
+        internal static sc01_control_class EnterMinigame()
         {
             InProcess.Boot("Anna");
             ManagerGlobaLFunc.PStrCurThrowScenes.pokazali_help = 1;

@@ -110,6 +110,21 @@ namespace Game.Tests
             InProcess.RunUntil(() => EngineHost.SceneName == "main_menu", 5);
         }
 
+        // A group of five whose first cell is the last that a colour's scan reaches (191-195) is scored once:
+        // one scoring chain, so the level's end adds the level score to the total once.
+        [Fact]
+        public void LevelEnd_GroupAtTheLastCells_CountedOnce()
+        {
+            sc01_control_class c = PackTests.EnterMinigame();
+            InProcess.RunUntil(() => GameObject.Find("time_control").GetComponent<sc01_time_class>().f_timer_go == 1, 10);
+            for (int i = 0; i < 196; i++) c.Buf_Index[i] = i >= 191 ? 1 : 10;
+            int total = c.ochki_total;
+            GameObject.Find("analiz_obj").SendMessage("sc01_podschet_ochkov");
+            EngineHost.RunSeconds(8);
+            Assert.True(c.ochki_level > 0);
+            Assert.Equal(total + c.ochki_level, c.ochki_total);
+        }
+
         static void Boot() { InProcess.BootNewPlayer(); }
 
         static void ClickAt(float x, float y)
