@@ -157,9 +157,9 @@ public class sc01_help_class : MonoBehaviour {
 						
 						textMesh.text = firstStepinRow;
 
-						// A word that alone is wider than the limit never advances j, so the outer
-						// loop would build empty rows forever.
-						if(meshRenderer.bounds.size.x < maxSizeHelpTextMg){
+						// A word that alone is wider than the limit is still placed, on a row of
+						// its own, so j always advances.
+						if(meshRenderer.bounds.size.x < maxSizeHelpTextMg || string.IsNullOrEmpty(secondStepinRow)){
 							j++;
 							secondStepinRow = firstStepinRow;
 						}else{
@@ -225,7 +225,7 @@ public class sc01_help_class : MonoBehaviour {
 						
 						textMesh.text = firstStepinRow;
 
-						if(meshRenderer.bounds.size.x < maxSizeHelpTextMg){
+						if(meshRenderer.bounds.size.x < maxSizeHelpTextMg || string.IsNullOrEmpty(secondStepinRow)){
 							j++;
 							secondStepinRow = firstStepinRow;
 						}else{
@@ -286,7 +286,7 @@ public class sc01_help_class : MonoBehaviour {
 						
 						textMesh.text = firstStepinRow;
 						
-						if(meshRenderer.bounds.size.x < maxSizeHelpTextMg){
+						if(meshRenderer.bounds.size.x < maxSizeHelpTextMg || string.IsNullOrEmpty(secondStepinRow)){
 							j++;
 							secondStepinRow = firstStepinRow;
 						}else{
@@ -345,7 +345,7 @@ public class sc01_help_class : MonoBehaviour {
 						
 						textMesh.text = firstStepinRow;
 						
-						if(meshRenderer.bounds.size.x < maxSizeHelpTextMg){
+						if(meshRenderer.bounds.size.x < maxSizeHelpTextMg || string.IsNullOrEmpty(secondStepinRow)){
 							j++;
 							secondStepinRow = firstStepinRow;
 						}else{
@@ -406,7 +406,7 @@ public class sc01_help_class : MonoBehaviour {
 						
 						textMesh.text = firstStepinRow;
 
-						if(meshRenderer.bounds.size.x < maxSizeHelpTextMg){
+						if(meshRenderer.bounds.size.x < maxSizeHelpTextMg || string.IsNullOrEmpty(secondStepinRow)){
 							j++;
 							secondStepinRow = firstStepinRow;
 						}else{
@@ -465,7 +465,7 @@ public class sc01_help_class : MonoBehaviour {
 						
 						textMesh.text = firstStepinRow;
 
-						if(meshRenderer.bounds.size.x < maxSizeHelpTextMg){
+						if(meshRenderer.bounds.size.x < maxSizeHelpTextMg || string.IsNullOrEmpty(secondStepinRow)){
 							j++;
 							secondStepinRow = firstStepinRow;
 						}else{
@@ -524,7 +524,7 @@ public class sc01_help_class : MonoBehaviour {
 						
 						textMesh.text = firstStepinRow;
 						
-						if(meshRenderer.bounds.size.x < maxSizeHelpTextMg){
+						if(meshRenderer.bounds.size.x < maxSizeHelpTextMg || string.IsNullOrEmpty(secondStepinRow)){
 							j++;
 							secondStepinRow = firstStepinRow;
 						}else{
@@ -584,7 +584,7 @@ public class sc01_help_class : MonoBehaviour {
 						
 						textMesh.text = firstStepinRow;
 
-						if(meshRenderer.bounds.size.x < maxSizeHelpTextMg){
+						if(meshRenderer.bounds.size.x < maxSizeHelpTextMg || string.IsNullOrEmpty(secondStepinRow)){
 							j++;
 							secondStepinRow = firstStepinRow;
 						}else{

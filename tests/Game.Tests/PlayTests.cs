@@ -125,6 +125,24 @@ namespace Game.Tests
             Assert.Equal(total + c.ochki_level, c.ochki_total);
         }
 
+        // The help of a first level whose text holds a word wider than a row: the word takes a row of its own.
+        [Fact]
+        public async System.Threading.Tasks.Task HelpWithAWordWiderThanARow_Opens()
+        {
+            InProcess.Boot("Anna");
+            string word = new string('ж', 120);
+            xml_processing.ReadTagFromXmlFile(En_typeXml.minigame_help, "help_stroka1");
+            xml_processing.GetXmlTagAttributes().GetNamedItem("text").Value = "Заполните " + word + " поле.";
+            var run = System.Threading.Tasks.Task.Run(() =>
+            {
+                ManagerGlobaLFunc.Instance.ExitCurrentSceneAndLoadNext("scene01", false, true);
+                InProcess.RunUntil(() => InProcess.Shows("[text \"" + word + "\"]"), 20);
+            });
+            Assert.True(await System.Threading.Tasks.Task.WhenAny(run, System.Threading.Tasks.Task.Delay(40000)) == run, "the help's rows are never done");
+            await run;
+            Assert.True(InProcess.Shows("[text \"Заполните\"]"));
+        }
+
         static void Boot() { InProcess.BootNewPlayer(); }
 
         static void ClickAt(float x, float y)
