@@ -448,9 +448,13 @@ public static class xml_processing
     {
         if (targNode != null)
         {
-            // Throws a null reference when the selected node lacks the attribute, because
-            // GetNamedItem returns null.
-            return targNode.Attributes.GetNamedItem(AttrName).Value;
+            // GetNamedItem returns null when the selected node lacks the attribute, which then
+            // gives an empty string.
+            XmlNode attrNode = targNode.Attributes.GetNamedItem(AttrName);
+            if (attrNode != null)
+            {
+                return attrNode.Value;
+            }
         }
         return string.Empty;
     }
