@@ -100,9 +100,9 @@ public class bg_tutorial_class : MonoBehaviour
 						
 						curTextMesh.text = cur_str;
 						
-						// A single word wider than the limit is never placed, and that line stays
-						// empty.
-						if (curMeshRend.bounds.size.x < this.maxTextWidth)
+						// A single word wider than the limit is still placed, on a line of its
+						// own, so next_word always moves on.
+						if (curMeshRend.bounds.size.x < this.maxTextWidth || prev_str == string.Empty)
 						{
 							next_word++;
 							prev_str = cur_str;
