@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    // Issue 5: a first-commit button dressed by buttonfont_chang_img_behav from the menu atlas.
+    // A first-commit button dressed by buttonfont_chang_img_behav from the menu atlas.
     public class ButtonTests
     {
         static string Shown(GameObject go) { return go.GetComponent<SpriteRenderer>().sprite.texture.name; }

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    // Issue 8: dialog phrases, rejection messages and the end-of-minigame text, through their callers
+    // Dialog phrases, rejection messages and the end-of-minigame text, through their callers
     // (interface_camera's clicks, the double's buttons), in process after the real start.
     public class DialogTests
     {

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    // Money, the double offer, the double and the shop (issue 21). Nothing in the game pays a stake or opens
+    // Money, the double offer, the double and the shop. Nothing in the game pays a stake or opens
     // the shop: the tests run in process, make a player at the main menu as a player does, then make the
     // public calls the larger program would (ManagerMoneyControl.SetAskDoubleValue with
     // ManagerRenderMenuClass.OpenRenderMenu("Key_AskDouble"); ExitCurrentSceneAndLoadNext("shop", ...)) and

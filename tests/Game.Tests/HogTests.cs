@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    // Issue 12: a small hidden-object scene of its own: a classic list of two words on the table, each with
+    // A small hidden-object scene of its own: a classic list of two words on the table, each with
     // its object in the scene ("key_1" belongs to the word "key"), taken from the start as a player does.
     public class HogTests
     {

@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    // The interface panel's buttons (issue 22), each job run as a player does: a new player, play, and in
+    // The interface panel's buttons, each job run as a player does: a new player, play, and in
     // scene01 (once its board is ready) the map, diary or menu button. M marks a place in the output, so
     // that what one look printed can be told from the next.
     public class InterfaceTests

@@ -11,7 +11,7 @@ namespace Game.Tests
         public override bool HelpHintPressing() { return false; }
     }
 
-    // Issue 11: items put into the inventory from a small scene of its own (three objects carrying
+    // Items put into the inventory from a small scene of its own (three objects carrying
     // add_inventory_class, named after their inventory XML tags), taken from the start as a player does.
     public class InventoryTests
     {

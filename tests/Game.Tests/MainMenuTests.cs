@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    // The start (issue 16) and the main menu's jobs (issue 17), each run as a player does: typed commands
+    // The start and the main menu's jobs, each run as a player does: typed commands
     // from the start. M marks a place in the output ("no active object ----"), so that what one look
     // printed can be told from the next.
     public class MainMenuTests
@@ -125,7 +125,7 @@ namespace Game.Tests
             Assert.Contains("<PlayerName>Anna</PlayerName>", h.SaveFile);
         }
 
-        // Issue 15's rule (a second submenu closes the first) and the credits and achievement buttons.
+        // The menu's rule (a second submenu closes the first) and the credits and achievement buttons.
         [Fact]
         public void Submenus_SecondClosesFirst_CreditsOpensItsOwn_AchievementGoesToLevelMenu()
         {

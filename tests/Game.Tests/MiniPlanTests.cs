@@ -18,7 +18,7 @@ namespace Game.Tests
         void OnMouseDown() { count++; }
     }
 
-    // Issue 14: the mini plans (close-up views) of ManagerMiniPlan.
+    // The mini plans (close-up views) of ManagerMiniPlan.
     public class MiniPlanTests
     {
         [Fact]

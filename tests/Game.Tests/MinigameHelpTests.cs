@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    // Issue 10: the minigame help window opened by the double scene's help hint and closed by a click
+    // The minigame help window opened by the double scene's help hint and closed by a click
     // outside it; the minigame table slid out and back in by ManagerGlobaLFunc.
     public class MinigameHelpTests
     {

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    // Issue 7: ManagerPackOperation's queues, driven by the minigame's own calls (sc01_*) and run by
+    // ManagerPackOperation's queues, driven by the minigame's own calls (sc01_*) and run by
     // interface_camera each frame.
     public class PackTests
     {

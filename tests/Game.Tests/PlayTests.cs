@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    // Play with the house-reveal scenes, arcade, the level menu and the way back from scene01 (issue 18), from
+    // Play with the house-reveal scenes, arcade, the level menu and the way back from scene01, from
     // the start as a player does. Progress made earlier (the level, the houses) is an edit of the save a first
     // run wrote. The level menu's test plays a whole level, so it runs in process and looks at the board.
     public class PlayTests

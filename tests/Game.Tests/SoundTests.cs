@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    // Issue 6: ManagerSound as the main menu's buttons, options and music use it: one AudioSource a
+    // ManagerSound as the main menu's buttons, options and music use it: one AudioSource a
     // channel on the persistent AudioSystem (0 the music, 2 the interface sounds).
     public class SoundTests
     {
