@@ -34,7 +34,7 @@ public static class ManagerMap
 		if(F_map_opened || F_map_opening)
 			return;
 		
-		ManagerSound.PlaySound("open_map", 2);
+		ManagerSound.PlaySound("open_map", ManagerSound.En_stream.FX);
 		
 		F_map_opening = true;
 		ManagerGlobaLFunc.PMapCamera.enabled = true;

@@ -55,7 +55,7 @@ public class btn_achievement_control : MonoBehaviour
     private void mOnMouseDown()
     {
         Debug.Log("in mOnMouseDown " + gameObject.name);
-        ManagerSound.PlaySound(("click_button"), 2);
+        ManagerSound.PlaySound(("click_button"), ManagerSound.En_stream.FX);
 
         if (MainMenuGlobClass.CurOpenSubMenu != MainMenuGlobClass.En_typeSubMenu.empty)
             MainMenuGlobClass.PrepareForOpenSubMenu(MainMenuGlobClass.En_typeSubMenu.empty);

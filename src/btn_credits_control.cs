@@ -51,7 +51,7 @@ public class btn_credits_control : MonoBehaviour
     private void mOnMouseDown()
     {
         Debug.Log("in mOnMouseDown " + gameObject.name);
-        ManagerSound.PlaySound(("click_button"), 2);
+        ManagerSound.PlaySound(("click_button"), ManagerSound.En_stream.FX);
         MainMenuGlobClass.PrepareForOpenSubMenu(MainMenuGlobClass.En_typeSubMenu.credits);
     }
 

@@ -96,7 +96,7 @@ public class btn_difficult_control : MonoBehaviour
     private void mOnMouseDown()
     {
         Debug.Log("in mOnMouseDown " + gameObject.name);
-        ManagerSound.PlaySound(("click_button"), 2);// 2 - тип звука интерфейса
+        ManagerSound.PlaySound(("click_button"), ManagerSound.En_stream.FX);
 
         // Closes any open submenu before leaving the scene, so none is left mid-transition.
         if (MainMenuGlobClass.CurOpenSubMenu != MainMenuGlobClass.En_typeSubMenu.empty)

@@ -75,7 +75,7 @@ public class btn_exit_control : MonoBehaviour
     private void mOnMouseDown()
     {
         Debug.Log("in mOnMouseDown " + gameObject.name);
-        ManagerSound.PlaySound(("click_button"), 2);// 2 - тип звука интерфейса
+        ManagerSound.PlaySound(("click_button"), ManagerSound.En_stream.FX);
 
         // The cast throws if the stored main menu struct is of another type.
         StructSave_main_menu PStr_save_main_menu = (StructSave_main_menu) PMClobalFunc.GetSaveSceneStruct("main_menu");

@@ -32,7 +32,7 @@ public class btn_fullscreen_contol : MonoBehaviour, I3dScaleInitParam
 
 	void OnMouseDown()
 	{
-		ManagerSound.PlaySound(("click_button"), 2);
+		ManagerSound.PlaySound(("click_button"), ManagerSound.En_stream.FX);
 
 		bool bFullScreen = !ManagerGlobaLFunc.PStrCurThrowScenes.fullScreen;
 		ManagerGlobaLFunc.PStrCurThrowScenes.fullScreen = bFullScreen;

@@ -36,7 +36,7 @@ public class btn_music_mute : MonoBehaviour, I3dScaleInitParam
 
 	void OnMouseDown()
 	{
-		ManagerSound.PlaySound(("click_button"), 2);
+		ManagerSound.PlaySound(("click_button"), ManagerSound.En_stream.FX);
 
 		bool bMute = !ManagerGlobaLFunc.PStrCurThrowScenes.musicMuting;
 		ManagerGlobaLFunc.PStrCurThrowScenes.musicMuting = bMute;

@@ -23,7 +23,7 @@ public class btn_normal_mm_diffclt : MonoBehaviour, I3dScaleInitParam
 
 	void OnMouseDown()
 	{
-		ManagerSound.PlaySound(("click_button"), 2);
+		ManagerSound.PlaySound(("click_button"), ManagerSound.En_stream.FX);
 		MainMenuGlobClass.SetDifficultMode(2);
 	}
 }

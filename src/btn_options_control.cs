@@ -127,7 +127,7 @@ public class btn_options_control : MonoBehaviour
     private void mOnMouseDown()
     {
         Debug.Log("in mOnMouseDown " + gameObject.name);
-        ManagerSound.PlaySound(("click_button"), 2);// 2 - тип звука интерфейса
+        ManagerSound.PlaySound(("click_button"), ManagerSound.En_stream.FX);
 
         // Loads the current sound, music and fullscreen values into the controls before the
         // submenu is shown.

@@ -86,7 +86,7 @@ public class btn_play_control : MonoBehaviour
     public void mOnMouseDown()
     {
         Debug.Log("in mOnMouseDown " + gameObject.name);
-        ManagerSound.PlaySound(("click_button"), 2);// 2 - тип звука интерфейса
+        ManagerSound.PlaySound(("click_button"), ManagerSound.En_stream.FX);
 
         Debug.Log("Application.systemLanguage" + Application.systemLanguage); 
 

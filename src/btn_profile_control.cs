@@ -71,7 +71,7 @@ public class btn_profile_control : MonoBehaviour
     private void mOnMouseDown()
     {
         Debug.Log("in mOnMouseDown " + gameObject.name);
-        ManagerSound.PlaySound(("click_button"), 2);// 2 - тип звука интерфейса
+        ManagerSound.PlaySound(("click_button"), ManagerSound.En_stream.FX);
         MainMenuGlobClass.PrepareForOpenSubMenu(MainMenuGlobClass.En_typeSubMenu.profile);
     }
 

@@ -28,7 +28,7 @@ public class btn_profiles_mm_class : MonoBehaviour, I3dScaleInitParam
 
 	void OnMouseDown()
 	{
-		ManagerSound.PlaySound(("click_button"), 2);
+		ManagerSound.PlaySound(("click_button"), ManagerSound.En_stream.FX);
 
 		switch (gameObject.name)
 		{

@@ -37,7 +37,7 @@ public GameObject text_menu;
 		{
 		  if (GUIUtility.hotControl == 0)     // Если не зафиксирован другой объект с GUI-объектом.
 		  {
-		    ManagerSound.PlaySound("click", 2);        // Воспроизведение неодиночного звука.
+		    ManagerSound.PlaySound("click", ManagerSound.En_stream.FX);        // Воспроизведение неодиночного звука.
 
             PMClobalFunc.ExitCurrentSceneAndLoadNext ("main_menu", false, true);
 		  }

@@ -56,7 +56,7 @@ public class playerrow_mm_profileClass : MonoBehaviour, IPlayerProfileMove, I3dS
 
 	void OnMouseDown()
 	{
-		ManagerSound.PlaySound(("click_button"), 2);
+		ManagerSound.PlaySound(("click_button"), ManagerSound.En_stream.FX);
 		MainMenuGlobClass.OpenPlayerProfile(this);
 	}
 }

@@ -45,7 +45,7 @@ public class sc01_detal_mouse_class : MonoBehaviour {
 				}
 				
 				if(Psc01_control_class.f_attached == 0){
-					ManagerSound.PlaySound("take", 2);
+					ManagerSound.PlaySound("take", ManagerSound.En_stream.FX);
 				
 					Psc01_control_class.set_detal_type(num_detal);
 					Psc01_control_class.f_attached = 1;

@@ -92,7 +92,7 @@ public class sc13_bgnd_class : sceneTemplateClass
   // Первый дом.
   void pokaz_dom1()
   {
-     ManagerSound.PlaySound("dom", 2);
+     ManagerSound.PlaySound("dom", ManagerSound.En_stream.FX);
      ManagerPackOperation.QueueAppearDisappearSprite (dom_1, 0.3f, 1.0f, true, false, false, false);
 
      // The flag is set right away, so leaving early still counts the house as shown.
@@ -109,7 +109,7 @@ public class sc13_bgnd_class : sceneTemplateClass
   // Второй дом.
   void pokaz_dom2()
   {
-     ManagerSound.PlaySound("dom", 2);
+     ManagerSound.PlaySound("dom", ManagerSound.En_stream.FX);
      ManagerPackOperation.QueueAppearDisappearSprite (dom_2, 0.3f, 1.0f, true, false, false, false);
 
      UserDefinedClass.PStrSave_scene13.dom2 = true;
@@ -122,7 +122,7 @@ public class sc13_bgnd_class : sceneTemplateClass
   // Третий дом.
   void pokaz_dom3()
   {
-     ManagerSound.PlaySound("dom", 2);
+     ManagerSound.PlaySound("dom", ManagerSound.En_stream.FX);
      ManagerPackOperation.QueueAppearDisappearSprite (dom_3, 0.3f, 1.0f, true, false, false, false);
 
      UserDefinedClass.PStrSave_scene13.dom3 = true;
@@ -135,7 +135,7 @@ public class sc13_bgnd_class : sceneTemplateClass
   // Четвёртый дом.
   void pokaz_dom4()
   {
-     ManagerSound.PlaySound("dom", 2);
+     ManagerSound.PlaySound("dom", ManagerSound.En_stream.FX);
      ManagerPackOperation.QueueAppearDisappearSprite (dom_4, 0.3f, 1.0f, true, false, false, false);
 
      UserDefinedClass.PStrSave_scene13.dom4 = true;
@@ -148,7 +148,7 @@ public class sc13_bgnd_class : sceneTemplateClass
   // Пятый дом.
   void pokaz_dom5()
   {
-     ManagerSound.PlaySound("dom", 2);
+     ManagerSound.PlaySound("dom", ManagerSound.En_stream.FX);
      ManagerPackOperation.QueueAppearDisappearSprite (dom_5, 0.3f, 1.0f, true, false, false, false);
 
      UserDefinedClass.PStrSave_scene13.dom5 = true;

@@ -86,7 +86,7 @@ public class sc14_bgnd_class : sceneTemplateClass
   // Первый дом.
   void pokaz_dom1()
   {
-     ManagerSound.PlaySound("dom", 2);
+     ManagerSound.PlaySound("dom", ManagerSound.En_stream.FX);
      ManagerPackOperation.QueueAppearDisappearSprite (dom_1, 0.3f, 1.0f, true, false, false, false);
 
      // The flag is set right away, so this house animates only on one visit.
@@ -100,7 +100,7 @@ public class sc14_bgnd_class : sceneTemplateClass
   // Второй дом.
   void pokaz_dom2()
   {
-     ManagerSound.PlaySound("dom", 2);
+     ManagerSound.PlaySound("dom", ManagerSound.En_stream.FX);
      ManagerPackOperation.QueueAppearDisappearSprite (dom_2, 0.3f, 1.0f, true, false, false, false);
 
      UserDefinedClass.PStrSave_scene14.dom2 = true;
@@ -113,7 +113,7 @@ public class sc14_bgnd_class : sceneTemplateClass
   // Третий дом.
   void pokaz_dom3()
   {
-     ManagerSound.PlaySound("dom", 2);
+     ManagerSound.PlaySound("dom", ManagerSound.En_stream.FX);
      ManagerPackOperation.QueueAppearDisappearSprite (dom_3, 0.3f, 1.0f, true, false, false, false);
 
      UserDefinedClass.PStrSave_scene14.dom3 = true;
@@ -126,7 +126,7 @@ public class sc14_bgnd_class : sceneTemplateClass
   // Четвёртый дом.
   void pokaz_dom4()
   {
-     ManagerSound.PlaySound("dom", 2);
+     ManagerSound.PlaySound("dom", ManagerSound.En_stream.FX);
      ManagerPackOperation.QueueAppearDisappearSprite (dom_4, 0.3f, 1.0f, true, false, false, false);
 
      UserDefinedClass.PStrSave_scene14.dom4 = true;
@@ -139,7 +139,7 @@ public class sc14_bgnd_class : sceneTemplateClass
   // Пятый дом.
   void pokaz_dom5()
   {
-     ManagerSound.PlaySound("dom", 2);
+     ManagerSound.PlaySound("dom", ManagerSound.En_stream.FX);
      ManagerPackOperation.QueueAppearDisappearSprite (dom_5, 0.3f, 1.0f, true, false, false, false);
 
      // The last house ends the sequence: no return to scene01, unlock_dom5 decides between the

@@ -51,14 +51,14 @@ public class standart_click_item : MonoBehaviour {
 							transform.position=newZ;
 							
 							scrHog.FlyToHogTable(gameObject,gameObject.name);
-							ManagerSound.PlaySound("take_hog",2);
+							ManagerSound.PlaySound("take_hog", ManagerSound.En_stream.FX);
 						}
 					}else{//if hog has only hog class;
 						
 						Vector3 newZ=transform.position;
 						newZ.z-=5;
 						transform.position=newZ;
-						ManagerSound.PlaySound("take_hog",2);
+						ManagerSound.PlaySound("take_hog", ManagerSound.En_stream.FX);
 						scrHog.FlyToHogTable(gameObject,gameObject.name);
 					}
 					
