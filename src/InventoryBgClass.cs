@@ -7,15 +7,31 @@ public class InventoryBgClass:MonoBehaviour {
 	
 	float startInvTime;
 	bool bInVisible=false; //for flag
-	Vector3 InitialCoordV3;
-	ManagerGlobaLFunc PMClobalFunc;
+	public Vector3 InitialCoordV3;
+	protected ManagerGlobaLFunc PMClobalFunc;
 	bool bDisableParent=false;
 	
 	void Awake(){
 		InitialCoordV3=gameObject.transform.position;
 		PMClobalFunc=ManagerGlobaLFunc.Instance;
+		InitTable();
+	}
+
+	// The inventory's settings, objects, height and interface type; HogBgClass and MinigameBgClass
+	// slide their tables the same way with their own.
+	protected virtual void InitTable(){
 		PMClobalFunc.InitSettingInventory();
 	}
+	protected virtual List<GameObject> TableObjs(){
+		return ManagerGlobaLFunc.ListBufInventoryObjs;
+	}
+	protected virtual float TableHeight(){
+		return PMClobalFunc.GetMaximumInventoryHeight();
+	}
+	protected virtual En_typeInterface TableType(){
+		return En_typeInterface.inventory;
+	}
+
 	/// <summary>
 	/// Restarts the slide. A call made mid-slide stops the current one and begins a new one from
 	/// the rest position.
@@ -37,7 +53,7 @@ public class InventoryBgClass:MonoBehaviour {
 			// Only the slide into view reports its end to IntefaceEndSwimmingHandler.
 			if(bInVisible==true){//to visible  
 				if(deltaPropTime<=1){
-					posV.y-=((1-deltaPropTime)*PMClobalFunc.GetMaximumInventoryHeight());
+					posV.y-=((1-deltaPropTime)*TableHeight());
 					gameObject.transform.position=posV;
 					yield return null;
 				}else if(bDisableParent==false){
@@ -48,26 +64,26 @@ public class InventoryBgClass:MonoBehaviour {
 				}else{
 					
 					
-					foreach(GameObject gObj in ManagerGlobaLFunc.ListBufInventoryObjs){
+					foreach(GameObject gObj in TableObjs()){
 						if(!gObj.Equals(gameObject)){
 							gObj.transform.parent=null;
 						}
 					}
 					
 					//Return Click yet;
-					ManagerGlobaLFunc.IntefaceEndSwimmingHandler(En_typeInterface.inventory);
+					ManagerGlobaLFunc.IntefaceEndSwimmingHandler(TableType());
 					yield break;
 				}
 				
 			}else{
 				if(deltaPropTime<=1){
-					posV.y-=(deltaPropTime*PMClobalFunc.GetMaximumInventoryHeight());
+					posV.y-=(deltaPropTime*TableHeight());
 					gameObject.transform.position=posV;
 					yield return null;
 				}else if(bDisableParent==false){
 					
 					//Bug Free
-					posV.y-=PMClobalFunc.GetMaximumInventoryHeight();
+					posV.y-=TableHeight();
 					
 					gameObject.transform.position=posV;
 					
@@ -75,7 +91,7 @@ public class InventoryBgClass:MonoBehaviour {
 					yield return null;
 				}else{
 					
-					foreach(GameObject gObj in ManagerGlobaLFunc.ListBufInventoryObjs){
+					foreach(GameObject gObj in TableObjs()){
 						if(!gObj.Equals(gameObject)){
 							gObj.transform.parent=null;
 						}
