@@ -1,29 +1,7 @@
-using UnityEngine;
-
 /// <summary>
 /// Hard mode button of the difficulty submenu: a click stores difficulty 3 for the current player.
 /// </summary>
-public class btn_hard_mm_diffclt : MonoBehaviour, I3dScaleInitParam
+public class btn_hard_mm_diffclt : btn_mode_mm_diffclt
 {
-	Vector3 initial_position;
-
-	// Start comes after every Awake, so the play and arcade buttons have already found this one.
-	void Start()
-	{
-		MainMenuGlobClass.ListDifficult.Add(gameObject);
-		initial_position = transform.position;
-		gameObject.SetActive(false);
-	}
-
-	public void SetInitialParameters(Vector3 CorrectV3)
-	{
-		transform.position = CorrectV3 + initial_position;
-		transform.localScale = Vector3.one;
-	}
-
-	void OnMouseDown()
-	{
-		ManagerSound.PlaySound(("click_button"), ManagerSound.En_stream.FX);
-		MainMenuGlobClass.SetDifficultMode(3);
-	}
+	protected override int DifficultMode { get { return 3; } }
 }
