@@ -333,7 +333,7 @@ public class VideoClass : MonoBehaviour {
 			mem.speedFading = float.Parse(attrColl.GetNamedItem("speedFading").Value)/1000.0f;
 			mem.timeBegin = int.Parse(attrColl.GetNamedItem("timeBegin").Value);
 			mem.timeEnd = int.Parse(attrColl.GetNamedItem("timeEnd").Value);
-			mem.vertPosition = int.Parse(attrColl.GetNamedItem("vertPosition").Value) * Screen.height/ManagerGlobaLFunc.DEF_SizeY_Template;
+			mem.vertPosition = int.Parse(attrColl.GetNamedItem("vertPosition").Value);
 			//-------------------
 			int ilast,ilast2;
 			string strBuf,strBuf2;

@@ -55,11 +55,11 @@ public class sc01_move_digit_class : MonoBehaviour {
 				// Snap to the exact end point, since the last Lerp step may fall short of it.
 				pos_current_v3 = pos_end;
 				f_move         = 0;
+				ManagerPackOperation.RemoveFromQueueAppearDisappearPack(gameObject, false);
 				// Runs after f_move is cleared, so the destroyed object never re-enters the move
 				// branch.
 				after_open    ();
 			}
-			ManagerPackOperation.RemoveFromQueueAppearDisappearPack(gameObject, false);
 			gameObject.transform.localPosition = pos_current_v3;
 		}
 	}

@@ -336,6 +336,9 @@ namespace Game.Tests
             Assert.Equal(new[] { 1, 1, 1, 1 }, new[] { 47, 61, 75, 89 }.Select(k => c.Buf_Index[k]));
             Assert.Equal(4, c.ochki_level);
             Assert.Equal(0, c.f_attached);
+            var digits = UnityEngine.Object.FindObjectsOfType(typeof(sc01_move_digit_class));
+            Assert.NotEmpty(digits);                                 // "+4" rises and fades out
+            Assert.All(digits, d => Assert.True(((Component)d).GetComponent<SpriteRenderer>().color.a < 0.9f));
             c.Buf_Index_Place[3] = 1;
             Click("detal_03");
             ClickAt(4 * 14 + 8);                                     // row 4, columns 6..9, beside the first: a region of 8

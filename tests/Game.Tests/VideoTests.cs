@@ -59,6 +59,16 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void CentredSubtitleStaysCentredOnAScreenOfAnotherHeight()
+        {
+            EnterVideo();
+            Screen.SetResolution(1366, 600, false);      // before VideoClass.Start reads the subtitles
+            EngineHost.RunSeconds(2f);                   // phraze0 (vertPosition 1) shows from 1 s
+            Assert.True(Shows("BgSubtitleVideo"));
+            Assert.Equal(0f, GameObject.Find("BgSubtitleVideo").transform.position.y);
+        }
+
+        [Fact]
         public void SkipAfterThreeSecondsEndsTheVideoAsItsOwnEndDoes()
         {
             float t0 = EnterVideo();
